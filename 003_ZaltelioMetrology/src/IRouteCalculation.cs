@@ -1,0 +1,9 @@
+using Zaltelio.Metrology.CalculatorTask;
+
+namespace Zaltelio.Metrology
+{
+	public interface IRouteCalculation
+	{
+		void RequestRouteCalculation(RouteCalculationRequest aRequest);
+	}
+}
