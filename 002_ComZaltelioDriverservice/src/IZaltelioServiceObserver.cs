@@ -4,8 +4,13 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Zaltelio.Driverservice {
+	/// <summary>
+	/// The first string is the JNI path of the Java interface, and the third names the invoker
+	/// class that wraps Java implementations. Renaming either the C# type or the invoker without
+	/// updating these strings breaks the binding at runtime.
+	/// </summary>
 	[Register ("com/zaltelio/driverservice/IZaltelioServiceObserver", "", "Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker")]
-	public partial interface IZaltelioServiceObserver : IJavaObject, IJavaPeerable {
+	public partial interface IZaltelioServiceObserver : IJavaObject, global::System.IDisposable, IJavaPeerable {
 
 
 		/// <summary>
@@ -17,6 +22,8 @@ namespace Com.Zaltelio.Driverservice {
 		/// binding assembly. A mismatch fails at run time, not at compile time. A managed
 		/// implementation of this interface must derive from Java.Lang.Object so that it has a Java
 		/// peer the service can call.
+		/// This Java name is in lowercase camel case while the C# name is PascalCase; the Register
+		/// string keeps the Java spelling.
 		/// </summary>
 		[Register ("cancelUserEnquiry", "(I)V", "GetCancelUserEnquiry_IHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void CancelUserEnquiry (int p0);
@@ -28,6 +35,10 @@ namespace Com.Zaltelio.Driverservice {
 		[Register ("formatPassengerMessage", "(Ljava/lang/String;II)Ljava/lang/String;", "GetFormatPassengerMessage_Ljava_lang_String_IIHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		string? FormatPassengerMessage (string? p0, int p1, int p2);
 
+		/// <summary>
+		/// Both lists share the same JNI type, so swapping p0 and p1 would still bind, but each
+		/// would then carry the other's contents.
+		/// </summary>
 		[Register ("onApiHostChanged", "(Ljava/util/List;Ljava/util/List;Z)V", "GetOnApiHostChanged_Ljava_util_List_Ljava_util_List_ZHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnApiHostChanged (IList<ZaltelioEndPoint>? p0, IList<ZaltelioEndPoint>? p1, bool p2);
 
@@ -38,6 +49,11 @@ namespace Com.Zaltelio.Driverservice {
 		[Register ("onAutoApproveDriverQuery", "(Ljava/lang/String;Ljava/util/List;Ljava/lang/String;Ljava/lang/String;B)V", "GetOnAutoApproveDriverQuery_Ljava_lang_String_Ljava_util_List_Ljava_lang_String_Ljava_lang_String_BHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnAutoApproveDriverQuery (string? p0, IList<string?>? p1, string? p2, string? p3, sbyte p4);
 
+		/// <summary>
+		/// This Java name starts with an uppercase letter, unlike most names below. The first
+		/// string must match the Java method name exactly, including case, so do not normalise it
+		/// to the C# name.
+		/// </summary>
 		[Register ("OnAutoPlotStateChanged", "(Z)V", "GetOnAutoPlotStateChanged_ZHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnAutoPlotStateChanged (bool p0);
 
@@ -68,6 +84,9 @@ namespace Com.Zaltelio.Driverservice {
 		[Register ("onChallengeDeleted", "(JIIIIILjava/lang/String;)V", "GetOnChallengeDeleted_JIIIIILjava_lang_String_Handler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnChallengeDeleted (long p0, int p1, int p2, int p3, int p4, int p5, string? p6);
 
+		/// <summary>
+		/// Same "(BJ)V" shape as onBookingNotification: a signed byte followed by a 64-bit long.
+		/// </summary>
 		[Register ("onChallengeNotification", "(BJ)V", "GetOnChallengeNotification_BJHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnChallengeNotification (sbyte p0, long p1);
 
@@ -81,22 +100,31 @@ namespace Com.Zaltelio.Driverservice {
 		[Register ("onCommandSent", "(Lcom/zaltelio/driverservice/IZaltelioServiceObserver$CommsResult;I)V", "GetOnCommandSent_Lcom_zaltelio_driverservice_IZaltelioServiceObserver_CommsResult_IHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnCommandSent (ZaltelioServiceObserverCommsResult? p0, int p1);
 
+		/// <summary>
+		/// A java.util.List argument arrives here as IList. Element types come from the binding,
+		/// not from the "Ljava/util/List;" signature, which carries no generic type.
+		/// </summary>
 		[Register ("OnDriverMessageUpdate", "(Ljava/util/List;Z)V", "GetOnDriverMessageUpdate_Ljava_util_List_ZHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnDriverMessageUpdate (IList<ZaltelioDriverMessage>? p0, bool p1);
 
 		/// <summary>
 		/// The first two arguments are boxed java.lang.Integer values rather than int, so each one
 		/// can be null as well as zero.
+		/// Read them through a null check before taking their values.
 		/// </summary>
 		[Register ("onFareUpdated", "(Ljava/lang/Integer;Ljava/lang/Integer;ZZ)V", "GetOnFareUpdated_Ljava_lang_Integer_Ljava_lang_Integer_ZZHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnFareUpdated (Java.Lang.Integer? p0, Java.Lang.Integer? p1, bool p2, bool p3);
 
+		/// <summary>
+		/// The third argument is a 64-bit long ("J"), not an int.
+		/// </summary>
 		[Register ("onFobOffer", "(IIJ)V", "GetOnFobOffer_IIJHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnFobOffer (int p0, int p1, long p2);
 
 		/// <summary>
 		/// GprsConnectionState is likewise nested inside the Java interface, hence the $ in the
 		/// signature.
+		/// The C# enum-like type carries a flattened name, so rename the two sides together.
 		/// </summary>
 		[Register ("OnGprsStateChanged", "(Lcom/zaltelio/driverservice/IZaltelioServiceObserver$GprsConnectionState;)V", "GetOnGprsStateChanged_Lcom_zaltelio_driverservice_IZaltelioServiceObserver_GprsConnectionState_Handler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnGprsStateChanged (ZaltelioServiceObserverGprsConnectionState? p0);
@@ -104,6 +132,11 @@ namespace Com.Zaltelio.Driverservice {
 		[Register ("OnInitProgress", "(Lcom/zaltelio/driverservice/ZaltelioInitState;)V", "GetOnInitProgress_Lcom_zaltelio_driverservice_ZaltelioInitState_Handler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnInitProgress (ZaltelioInitState? p0);
 
+		/// <summary>
+		/// The element type of the list is the nested ZaltelioJob.Info, while the JNI signature
+		/// only says java.util.List. The element type is therefore not checked by the signature
+		/// string.
+		/// </summary>
 		[Register ("onJobModified", "(Lcom/zaltelio/driverservice/ZaltelioJob;Ljava/util/List;Z)V", "GetOnJobModified_Lcom_zaltelio_driverservice_ZaltelioJob_Ljava_util_List_ZHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnJobModified (ZaltelioJob? p0, IList<ZaltelioJob.Info>? p1, bool p2);
 
@@ -113,6 +146,9 @@ namespace Com.Zaltelio.Driverservice {
 		[Register ("OnJobRejected", "(Z)V", "GetOnJobRejected_ZHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnJobRejected (bool p0);
 
+		/// <summary>
+		/// No arguments. The "()V" signature marks a void call with an empty parameter list.
+		/// </summary>
 		[Register ("OnJobRejecting", "()V", "GetOnJobRejectingHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnJobRejecting ();
 
@@ -132,12 +168,22 @@ namespace Com.Zaltelio.Driverservice {
 		[Register ("onMdtReject", "(B)V", "GetOnMdtReject_BHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnMdtReject (sbyte p0);
 
+		/// <summary>
+		/// No arguments, like OnJobRejecting, so there is no payload to read.
+		/// </summary>
 		[Register ("OnMeterDisplayChanged", "()V", "GetOnMeterDisplayChangedHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnMeterDisplayChanged ();
 
+		/// <summary>
+		/// The signature order is String, int, boolean, and it maps to p0, p1 and p2 in that order.
+		/// </summary>
 		[Register ("OnMeterTariffChanged", "(Ljava/lang/String;IZ)V", "GetOnMeterTariffChanged_Ljava_lang_String_IZHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnMeterTariffChanged (string? p0, int p1, bool p2);
 
+		/// <summary>
+		/// All three flags are plain booleans ("ZZZ"). Their meaning depends on position alone, so
+		/// reordering them silently changes behaviour.
+		/// </summary>
 		[Register ("OnMeterTimetableChanged", "(ZZZ)V", "GetOnMeterTimetableChanged_ZZZHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnMeterTimetableChanged (bool p0, bool p1, bool p2);
 
@@ -165,12 +211,18 @@ namespace Com.Zaltelio.Driverservice {
 		[Register ("OnPreviewJobsReceived", "(Ljava/util/List;)V", "GetOnPreviewJobsReceived_Ljava_util_List_Handler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnPreviewJobsReceived (IList<ZaltelioJobPreview>? p0);
 
+		/// <summary>
+		/// No arguments, so there is no payload to read.
+		/// </summary>
 		[Register ("onPrintingComplete", "()V", "GetOnPrintingCompleteHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnPrintingComplete ();
 
 		[Register ("onSettingsChanged", "(ZLcom/zaltelio/driverservice/ZaltelioSettings;)V", "GetOnSettingsChanged_ZLcom_zaltelio_driverservice_ZaltelioSettings_Handler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnSettingsChanged (bool p0, ZaltelioSettings? p1);
 
+		/// <summary>
+		/// A long followed by an int. The long must not be narrowed.
+		/// </summary>
 		[Register ("onStartDenied", "(JI)V", "GetOnStartDenied_JIHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnStartDenied (long p0, int p1);
 
@@ -204,6 +256,10 @@ namespace Com.Zaltelio.Driverservice {
 		[Register ("onZoneDataDetail", "(Lcom/zaltelio/driverservice/ZaltelioZoneDetail;)V", "GetOnZoneDataDetail_Lcom_zaltelio_driverservice_ZaltelioZoneDetail_Handler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnZoneDataDetail (ZaltelioZoneDetail? p0);
 
+		/// <summary>
+		/// The zone list comes first and the single ZaltelioZoneUpdate second, matching the
+		/// signature order.
+		/// </summary>
 		[Register ("OnZoneUpdate", "(Ljava/util/List;Lcom/zaltelio/driverservice/ZaltelioZoneUpdate;)V", "GetOnZoneUpdate_Ljava_util_List_Lcom_zaltelio_driverservice_ZaltelioZoneUpdate_Handler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void OnZoneUpdate (IList<ZaltelioZone>? p0, ZaltelioZoneUpdate? p1);
 
@@ -214,9 +270,15 @@ namespace Com.Zaltelio.Driverservice {
 		[Register ("requestRouteCalculation", "(DDDDI)Z", "GetRequestRouteCalculation_DDDDIHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		bool RequestRouteCalculation (double p0, double p1, double p2, double p3, int p4);
 
+		/// <summary>
+		/// A String and an int passed from Java, with no return value.
+		/// </summary>
 		[Register ("startVoiceCall", "(Ljava/lang/String;I)V", "GetStartVoiceCall_Ljava_lang_String_IHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void StartVoiceCall (string? p0, int p1);
 
+		/// <summary>
+		/// Two ints passed from Java, with no return value.
+		/// </summary>
 		[Register ("updateFareFromExternalMeter", "(II)V", "GetUpdateFareFromExternalMeter_IIHandler:Com.Zaltelio.Driverservice.IZaltelioServiceObserverInvoker, AndroidJavaBinding")]
 		void UpdateFareFromExternalMeter (int p0, int p1);
 	}

@@ -155,5 +155,12 @@ namespace Android.Runtime
 		public static long CallLongMethod(IntPtr aHandle, IntPtr aMethodId, JniArgumentValue* aArgs) { throw JavaCall(aMethodId); }
 		public static IntPtr CallObjectMethod(IntPtr aHandle, IntPtr aMethodId) { throw JavaCall(aMethodId); }
 		public static IntPtr CallObjectMethod(IntPtr aHandle, IntPtr aMethodId, JniArgumentValue* aArgs) { throw JavaCall(aMethodId); }
+		public static void CallVoidMethod(IntPtr aHandle, IntPtr aMethodId, JValue* aArgs) { throw JavaCall(aMethodId); }
+		public static bool CallBooleanMethod(IntPtr aHandle, IntPtr aMethodId, JValue* aArgs) { throw JavaCall(aMethodId); }
+		public static sbyte CallByteMethod(IntPtr aHandle, IntPtr aMethodId, JValue* aArgs) { throw JavaCall(aMethodId); }
+		public static short CallShortMethod(IntPtr aHandle, IntPtr aMethodId, JValue* aArgs) { throw JavaCall(aMethodId); }
+		public static int CallIntMethod(IntPtr aHandle, IntPtr aMethodId, JValue* aArgs) { throw JavaCall(aMethodId); }
+		public static long CallLongMethod(IntPtr aHandle, IntPtr aMethodId, JValue* aArgs) { throw JavaCall(aMethodId); }
+		public static IntPtr CallObjectMethod(IntPtr aHandle, IntPtr aMethodId, JValue* aArgs) { throw JavaCall(aMethodId); }
 	}
 }

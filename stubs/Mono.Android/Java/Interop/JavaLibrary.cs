@@ -19,12 +19,23 @@ namespace Java.Interop
 			{ "com/zaltelio/driverservice/ZaltelioSignatureVertex|(ZII)V", new[] { "Draw", "X", "Y" } },
 			{ "com/zaltelio/driverservice/ZaltelioPaymentTotals|(II)V", new[] { "Fare", "Gratuity" } },
 			{ "com/zaltelio/driverservice/ZaltelioWallStatus|([SZZI)V", new[] { "zones", "blocking", "surging", "surgePercentage" } },
+			{ "com/zaltelio/driverservice/ZaltelioBluetoothDevice|(Lcom/zaltelio/driverservice/ZaltelioBluetoothDevice$Type;Ljava/lang/String;Ljava/lang/String;)V", new[] { "DeviceType", "Name", "Address" } },
+			{ "com/zaltelio/driverservice/ZaltelioChallengeProgress|(SLjava/lang/String;Ljava/lang/String;SSI)V", new[] { "imageId", "perkName", "sourceName", "progress", "bookingsGoal", "secondsUntilProgressReset" } },
+			{ "com/zaltelio/driverservice/ZaltelioOdometerState|(IJI)V", new[] { "State", "Distance", "WaitingTimeMinutes" } },
+			// The first int is the transaction's sequence number (getSequenceNumber), which the service
+			// matches on begin, end and abort; the card issuer is a byte field the app sets afterwards.
+			{ "com/zaltelio/driverservice/ZaltelioPaymentTransaction|(IZII)V", new[] { "sequenceNumber", "driverPayment", "fare", "surcharge" } },
+			// Image, perk name, source name, points, cash: the order the service passes them in
+			// (OnBookingComplete), as for ZaltelioChallengeProgress.
+			{ "com/zaltelio/driverservice/ZaltelioPerkEarned|(ILjava/lang/String;Ljava/lang/String;II)V", new[] { "imageId", "name", "sourceName", "pointsReward", "cashBonus" } },
+			{ "com/zaltelio/driverservice/ZaltelioPerkNotEarned|(ILjava/lang/String;Ljava/lang/String;III)V", new[] { "imageId", "name", "sourceName", "pointsReward", "cashBonus", "held" } },
 		};
 
 		/// <summary>Constructors that create list fields, which callers then add to.</summary>
 		static readonly Dictionary<string, string[]> iConstructorLists = new Dictionary<string, string[]>
 		{
 			{ "com/zaltelio/driverservice/ZaltelioZoneDetail|()V", new[] { "Pages.Ljava/util/List;" } },
+			{ "com/zaltelio/driverservice/ZaltelioJob$Stage|()V", new[] { "Data.Ljava/util/List;" } },
 		};
 
 		/// <summary>Methods with logic, by "class|name.signature": (this, arguments) -> result.</summary>
@@ -38,6 +49,13 @@ namespace Java.Interop
 			{ "com/zaltelio/driverservice/ZaltelioWallStatus|isSurging.()Z", (aThis, aArgs) => Field(aThis, "surging.Z") ?? false },
 			{ "com/zaltelio/driverservice/ZaltelioWallStatus|getSurgePercentage.()I", (aThis, aArgs) => Field(aThis, "surgePercentage.I") ?? 0 },
 			{ "com/zaltelio/driverservice/ZaltelioWallStatus|getZones.()[S", (aThis, aArgs) => Field(aThis, "zones.[S") },
+			{ "com/zaltelio/driverservice/ZaltelioPaymentTransaction|getSequenceNumber.()I", (aThis, aArgs) => Field(aThis, "sequenceNumber.I") ?? 0 },
+			{ "com/zaltelio/driverservice/ZaltelioPaymentTransaction|isDriverPayment.()Z", (aThis, aArgs) => Field(aThis, "driverPayment.Z") ?? false },
+			{ "com/zaltelio/driverservice/ZaltelioPaymentTransaction|getFare.()I", (aThis, aArgs) => Field(aThis, "fare.I") ?? 0 },
+			{ "com/zaltelio/driverservice/ZaltelioPaymentTransaction|getSurcharge.()I", (aThis, aArgs) => Field(aThis, "surcharge.I") ?? 0 },
+			// What the card is charged: fare, surcharge and the gratuity (a negative gratuity means none).
+			{ "com/zaltelio/driverservice/ZaltelioPaymentTransaction|getTotal.()I", (aThis, aArgs) =>
+				(int)(Field(aThis, "fare.I") ?? 0) + (int)(Field(aThis, "surcharge.I") ?? 0) + Math.Max((int)(Field(aThis, "Gratuity.I") ?? 0), 0) },
 		};
 
 		static object Field(JavaVmObject aThis, string aField)
