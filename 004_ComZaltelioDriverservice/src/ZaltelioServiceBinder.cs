@@ -6,12 +6,13 @@ using Android.OS;
 using Android.Util;
 using Zaltelio.Core.Bluetooth;
 using Zaltelio.Core.Gps;
-using Zaltelio.Core.Threading;
+using ZaltelioThread = Zaltelio.Core.Threading.ZaltelioThread;
 using Zaltelio.Core.Utility;
 using Zaltelio.Data;
 using Zaltelio.Devices;
 using Zaltelio.Locales;
 using Zaltelio.Metrology;
+using Zaltelio.Metrology.CalculatorTask;
 using Zaltelio.OperatingSystems;
 using Zaltelio.Parameters;
 using Zaltelio.Parameters.Bluetooth;
@@ -34,7 +35,7 @@ using Zaltelio.Taxi.Data.Parameters;
 using Zaltelio.Taxi.Data.SpeedDistance;
 using Zaltelio.Taxi.Data.Zones;
 using Zaltelio.Taxi.Data.ZoneLocating;
-using Zaltelio.UI.Controls.Window;
+using static Zaltelio.UI.Controls.Window;
 using Zaltelio.UI.Gdi;
 using Zaltelio.UI.Utilites;
 using Zaltelio.Versioning;
@@ -140,6 +141,16 @@ namespace Com.Zaltelio.Driverservice
         bool IZaltelioService.IsMeterActive
         {
             get { return TaxiDataSource.Current.MeterActive; }
+        }
+
+        IList<string> IZaltelioService.AvailableTariffNames
+        {
+            get
+            {
+                return Synchroniser.InvokeRequired ?
+                    (IList<string>) Synchroniser.Invoke(new Func<IList<string>>(TaxiDataSource.Current.MeterData.GetTariffNames)) :
+                    TaxiDataSource.Current.MeterData.GetTariffNames();
+            }
         }
 
         ZaltelioOdometerState IZaltelioService.JourneyDistance

@@ -88,14 +88,14 @@ namespace Comms
                 }
                 if (iWasConnected)
                 {
-                    iObserver.OnConnectionStateChanged(GprsConnectionState.Failed);
+                    iObserver.OnConnectionStateChanged(GprsConnectionState.ConnectionFailed);
                     return false;
                 }
                 else if (System.Environment.TickCount - iInitConnectionTime > InitConnectionTimeout)
                 {
                     iLogger.Log("Connection timeout");
                     iResetModem = true;
-                    iObserver.OnConnectionStateChanged(GprsConnectionState.Failed);
+                    iObserver.OnConnectionStateChanged(GprsConnectionState.ConnectionFailed);
                     return false;
                 }
                 System.Threading.Thread.Sleep(1000);

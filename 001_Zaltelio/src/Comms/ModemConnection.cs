@@ -196,7 +196,7 @@ namespace Comms
                 
                 if ( WaitForGoodConnection() )
                 {
-                    iObserver.OnConnectionStateChanged( GprsConnectionState.Connected );
+                    iObserver.OnConnectionStateChanged( GprsConnectionState.ModemConnected );
                     iLogger.Log( "Connected On GPRS" );
                     
                     return true;
@@ -237,7 +237,7 @@ namespace Comms
 
             // Wait for permission to start
             
-            while ( !iStarted )
+            while ( !iStarted && !iStopThread )
             {
                 Thread.Sleep( 100 );
             }

@@ -9,6 +9,7 @@ using Zaltelio.Parameters;
 using Zaltelio.Parameters.Network;
 using Zaltelio.Debug;
 using Zaltelio.Comms.Protocol.LowLvl;
+using MdtEndPoint = Com.Zaltelio.Driverservice.MdtEndPoint;
 
 namespace Comms
 {

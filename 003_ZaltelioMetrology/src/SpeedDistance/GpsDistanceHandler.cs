@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Zaltelio.Metrology.CalculatorTask;
 
 namespace Zaltelio.Metrology.SpeedDistance
 {

@@ -10,5 +10,10 @@ namespace Zaltelio.Metrology.Storage
         {
             return (uint)((aDate - iEpoch).TotalMinutes);
         }
+
+        public static DateTime FromMinutes(uint aMinutes)
+        {
+            return iEpoch.AddMinutes(aMinutes);
+        }
     }
 }

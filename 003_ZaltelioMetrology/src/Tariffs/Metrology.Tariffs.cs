@@ -25,6 +25,11 @@ namespace Zaltelio.Metrology.Tariffs
 
         DistanceAndWaitingTime,
 
-        DistanceAndTime
+        DistanceAndTime,
+
+        /// <summary>
+        /// A tariff that names no charging method of its own; the same value as UseGlobalSetting.
+        /// </summary>
+        NotSpecified = UseGlobalSetting
     };
 }

@@ -1,4 +1,5 @@
 using Zaltelio.Parameters;
+using Globals = Zaltelio.Parameters.Globals;
 
 namespace Zaltelio.Comms.EventLog
 {

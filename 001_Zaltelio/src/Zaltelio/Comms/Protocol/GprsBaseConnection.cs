@@ -6,7 +6,7 @@ using Zaltelio.OperatingSystems;
 using Zaltelio.Parameters;
 using Zaltelio.Parameters.Globals;
 using Zaltelio.UI;
-using Zaltelio.UI.Controls.Window;
+using static Zaltelio.UI.Controls.Window;
 using Comms;
 
 namespace Zaltelio.Comms.Protocol
@@ -289,7 +289,8 @@ namespace Zaltelio.Comms.Protocol
 			{
 				byte[] lDecodedMsg = PacketCoder.Decode( aMsg, iRxSecurity );
 				_iUdpListener.Log(lDecodedMsg == null ? "Decoded packet is null" : "Decoded packet not null -> " + BitConverter.ToString(lDecodedMsg));
-                HandlePacket(lDecodedMsg);
+                if (lDecodedMsg != null)
+                    HandlePacket(lDecodedMsg);
 			}
 		}
 

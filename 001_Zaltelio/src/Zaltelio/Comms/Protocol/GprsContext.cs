@@ -1,6 +1,6 @@
 using Zaltelio.Devices.Modem;
 using Zaltelio.Parameters;
-using Zaltelio.UI.Controls.Window;
+using static Zaltelio.UI.Controls.Window;
 using Comms;
 
 namespace Zaltelio.Comms.Protocol

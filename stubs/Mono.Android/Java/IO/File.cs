@@ -1,6 +1,5 @@
 // Stand-in for the Android runtime and its JVM: java.io.File, only as far as the context's files
-// folder needs it. It stands here, beside Context, until the Java.* part of the stand-in has its own;
-// it then moves to Java/IO/File.cs.
+// folder needs it.
 namespace Java.IO
 {
 	public class File : Java.Lang.Object

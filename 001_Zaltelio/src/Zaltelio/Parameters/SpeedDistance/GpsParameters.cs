@@ -1,0 +1,7 @@
+namespace Zaltelio.Parameters.SpeedDistance
+{
+	public class GpsParameters
+	{
+		public LocationMode LocationMode { get; set; }
+	}
+}

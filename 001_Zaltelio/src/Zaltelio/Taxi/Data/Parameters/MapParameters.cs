@@ -1,0 +1,7 @@
+namespace Zaltelio.Taxi.Data.Parameters
+{
+	public class MapParameters
+	{
+		public NavigationObjective NavigationObjective { get; set; }
+	}
+}
