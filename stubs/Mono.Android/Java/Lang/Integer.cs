@@ -15,6 +15,11 @@ namespace Java.Lang
 		{
 		}
 
+		public static Integer ValueOf(int aValue)
+		{
+			return new Integer(aValue);
+		}
+
 		public int IntValue()
 		{
 			return Convert.ToInt32(VmObject.Value);

@@ -111,6 +111,12 @@ namespace Java.Lang
 			return "java/lang/Object";
 		}
 
+		/// <summary>A boolean boxed as a java.lang.Boolean.</summary>
+		public static implicit operator Object(bool aValue)
+		{
+			return new Boolean(aValue);
+		}
+
 		public override bool Equals(object aOther)
 		{
 			Object other = aOther as Object;
