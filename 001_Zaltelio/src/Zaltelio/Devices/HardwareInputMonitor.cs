@@ -14,7 +14,7 @@ namespace Zaltelio.Devices
 
 		public bool IsSeatSensorOn()
 		{
-			throw new NotImplementedException("job 2");
+			throw new NotImplementedException("job 4");
 		}
 	}
 }
