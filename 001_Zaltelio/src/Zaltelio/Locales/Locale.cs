@@ -1,3 +1,4 @@
+using System.Text;
 using Zaltelio.Parameters;
 
 namespace Zaltelio.Locales
@@ -65,6 +66,19 @@ namespace Zaltelio.Locales
 		/// A distance in centimetres as whole tenths of the locale's unit (a mile or a kilometre),
 		/// rounded down.
 		/// </summary>
+		/// <summary>
+		/// The encoding of the locale's code page, in which the base's messages carry text.
+		/// </summary>
+		public Encoding Encoding
+		{
+			get
+			{
+				// .NET holds the Windows code pages only once they are registered.
+				Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+				return Encoding.GetEncoding(iCodePage);
+			}
+		}
+
 		public int DistanceToTenths(long aDistanceCm)
 		{
 			return (int)(iUseMiles ? aDistanceCm * 100 / CentimetresPerMile100th : aDistanceCm / CentimetresPerKm10th);

@@ -82,6 +82,7 @@ namespace Zaltelio.Taxi.Data
 			}
 
 			MdtStatus.Instance.Initialise();
+			AddRxHandlers();
 
 			// The user interface is only called on the UI thread; it hears the locale the
 			// parameters gave before start-up goes on.
