@@ -165,6 +165,7 @@ namespace Com.Zaltelio.Driverservice
 		public void OnNewPositionWithFix(Int32 aLatitude, Int32 aLongitude)
 		{
 			TaxiDataSource.Current.iChargingAreas.Update(new MapPoint(aLatitude, aLongitude));
+			TaxiDataSource.Current.MeterData.AddPosition(aLatitude, aLongitude);
 		}
 
 		public void OnMessageReceived(byte[] aMessage)

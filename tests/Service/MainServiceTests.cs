@@ -42,7 +42,7 @@ namespace Zaltelio.Tests.Service
 				Assert.Equal(int.Parse(data["Misc.ZoneCol3Time"]), config.Settings.AdvancedBookingTime1);
 				Assert.Equal(int.Parse(data["Message.MessageDisplayTime"]), config.Settings.MessageDisplayTime);
 				Assert.Equal(bool.Parse(data["Misc.PhoneCustomerDirect"]), config.Settings.PhoneCustomerDirect);
-				Assert.Equal(ZaltelioConfig.MeterConnection.None, config.Meter);
+				Assert.Equal(bool.Parse(data["Meter.UsingMeter"]) ? ZaltelioConfig.MeterConnection.Internal : ZaltelioConfig.MeterConnection.None, config.Meter);
 				Assert.Equal(2, config.BluetoothTypes.Size());
 				Assert.Empty(config.WebApiEndPoints);
 

@@ -105,6 +105,20 @@ namespace Comms
             return false;
         }
 
+        /// <summary>
+        /// A message from the base that the comms layer received for the transceiver, handled as
+        /// one read from its own socket.
+        /// </summary>
+        public void Receive(byte[] aMessage)
+        {
+            iLogger.Log("Received {0} byte message", aMessage.Length);
+
+            if (MessageReceived != null)
+            {
+                MessageReceived(aMessage);
+            }
+        }
+
         public void OnModemConnected()
         {
             iLogger.Log("GPRS connection established");

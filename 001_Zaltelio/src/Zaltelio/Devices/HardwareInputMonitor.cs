@@ -1,4 +1,5 @@
 using System;
+using Zaltelio.UI.Utilites;
 
 namespace Zaltelio.Devices
 {
@@ -7,14 +8,66 @@ namespace Zaltelio.Devices
 	/// </summary>
 	public class HardwareInputMonitor
 	{
+		/// <summary>
+		/// Raised once for each press of the panic button, after InitPanicButton.
+		/// </summary>
+		public event SimpleAction PanicButtonPressed;
+
+		/// <summary>
+		/// Starts watching the panic button. The input going active again within aBounceTime
+		/// milliseconds of a press is the same press.
+		/// </summary>
 		public void InitPanicButton(int aBounceTime)
 		{
-			throw new NotImplementedException("job 2");
+			iPanicBounceTime = aBounceTime;
+			iPanicButtonWatched = true;
 		}
 
+		/// <summary>
+		/// The panic input has gone active. The device's input driver reports it here; no such
+		/// driver runs on this host, so only a host that plays the device calls it.
+		/// </summary>
+		public void OnPanicInput()
+		{
+			int now = Environment.TickCount;
+
+			if (!iPanicButtonWatched || (iPanicPressed && now - iLastPanicPress < iPanicBounceTime))
+			{
+				return;
+			}
+
+			iPanicPressed = true;
+			iLastPanicPress = now;
+
+			SimpleAction panicButtonPressed = PanicButtonPressed;
+
+			if (panicButtonPressed != null)
+			{
+				panicButtonPressed();
+			}
+		}
+
+		/// <summary>
+		/// A passenger sits on the seat.
+		/// </summary>
 		public bool IsSeatSensorOn()
 		{
-			throw new NotImplementedException("job 4");
+			return iSeatSensorOn;
 		}
+
+		/// <summary>
+		/// The seat sensor input has changed. The device's input driver reports it here; no such
+		/// driver runs on this host, so only a host that plays the device calls it.
+		/// </summary>
+		public void OnSeatSensorInput(bool aOn)
+		{
+			iSeatSensorOn = aOn;
+		}
+
+		private bool iPanicButtonWatched;
+		private bool iPanicPressed;
+		private int iPanicBounceTime;
+		private int iLastPanicPress;
+		private bool iSeatSensorOn;
 	}
 }

@@ -63,10 +63,6 @@ namespace Zaltelio.Locales
 		}
 
 		/// <summary>
-		/// A distance in centimetres as whole tenths of the locale's unit (a mile or a kilometre),
-		/// rounded down.
-		/// </summary>
-		/// <summary>
 		/// The encoding of the locale's code page, in which the base's messages carry text.
 		/// </summary>
 		public Encoding Encoding
@@ -79,6 +75,10 @@ namespace Zaltelio.Locales
 			}
 		}
 
+		/// <summary>
+		/// A distance in centimetres as whole tenths of the locale's unit (a mile or a kilometre),
+		/// rounded down.
+		/// </summary>
 		public int DistanceToTenths(long aDistanceCm)
 		{
 			return (int)(iUseMiles ? aDistanceCm * 100 / CentimetresPerMile100th : aDistanceCm / CentimetresPerKm10th);

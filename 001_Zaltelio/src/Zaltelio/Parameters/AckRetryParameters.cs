@@ -6,5 +6,10 @@ namespace Zaltelio.Parameters
 	public class AckRetryParameters
 	{
 		public int GprsMaxRetries { get; set; } = 3;
+
+		/// <summary>
+		/// Milliseconds to wait for the base's ack to a message before sending it again.
+		/// </summary>
+		public ushort AckResponseTimeout { get; set; } = 10000;
 	}
 }

@@ -24,6 +24,18 @@ namespace Zaltelio.Parameters.SpeedDistance
 		/// <summary>Extras are entered on the MDT rather than on the meter.</summary>
 		public bool MeterMdtExtras { get; set; }
 
+		/// <summary>The meter class whose timetable the internal meter asks the base for.</summary>
+		public byte MeterClass { get; set; }
+
+		/// <summary>The internal meter charges the distance driven while it is stopped.</summary>
+		public bool ChargeDistanceWhenStopped { get; set; }
+
+		/// <summary>The internal meter waits only when the driver says so, never by itself.</summary>
+		public bool ManualWaitingTime { get; set; }
+
+		/// <summary>The surge the internal meter shows on its fare while the area is busy.</summary>
+		public int SurgePercentage { get; set; }
+
 		public bool UsingMeterOrFareCalculator
 		{
 			get { return UsingMeter || UsingFareCalculator; }

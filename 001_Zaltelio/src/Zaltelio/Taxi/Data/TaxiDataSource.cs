@@ -83,6 +83,8 @@ namespace Zaltelio.Taxi.Data
 
 			MdtStatus.Instance.Initialise();
 			AddRxHandlers();
+			StartCommsChannels();
+			StartBackgroundTick();
 
 			// The user interface is only called on the UI thread; it hears the locale the
 			// parameters gave before start-up goes on.
@@ -94,11 +96,12 @@ namespace Zaltelio.Taxi.Data
 		/// </summary>
 		public void OnSplashScreenClosed()
 		{
-			// Until the device is activated and programmed there is nothing to say to the base:
-			// the driver app runs the activation and the service waits for it.
+			// The link to the base runs from CreateData, as the activation is done over it; the
+			// channels are ready for the driver's work only once the device is activated and
+			// programmed.
 			if (DeviceSecurity.Current.ActivationComplete && iConfigSecurityError == ConfigSecurityError.None)
 			{
-				StartCommsChannels();
+				iUserInterface.OnCommsChannelsReady();
 			}
 		}
 
@@ -108,6 +111,8 @@ namespace Zaltelio.Taxi.Data
 		/// </summary>
 		public void ShutDown(bool aRestart)
 		{
+			StopCommsChannels();
+
 			if (Current == this)
 			{
 				Current = null;
@@ -236,6 +241,8 @@ namespace Zaltelio.Taxi.Data
 
 		public void OnRemoteHostChanged()
 		{
+			UpdateConnectionList();
+
 			SimpleAction remoteHostChanged = RemoteHostChanged;
 
 			if (remoteHostChanged != null)

@@ -11,22 +11,28 @@ namespace Zaltelio.Taxi.Data.Addresses
 	{
 		public FavouriteAddressDataRow(string aStreet, short aZone, MapPoint aCoordinate)
 		{
-			throw new NotImplementedException("job 3");
+			iStreet = aStreet;
+			iZone = aZone;
+			iCoordinate = aCoordinate;
 		}
 
 		public string Street
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iStreet; }
 		}
 
 		public short Zone
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iZone; }
 		}
 
 		public MapPoint Coordinate
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iCoordinate; }
 		}
+
+		private string iStreet;
+		private short iZone;
+		private MapPoint iCoordinate;
 	}
 }

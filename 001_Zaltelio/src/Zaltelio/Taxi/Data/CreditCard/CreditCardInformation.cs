@@ -7,15 +7,20 @@ namespace Zaltelio.Taxi.Data.CreditCard
 	/// </summary>
 	public class CreditCardInformation
 	{
+		/// <summary>
+		/// Forgets the card.
+		/// </summary>
 		public void Reset()
 		{
-			throw new NotImplementedException("job 6");
+			iCardNumber = null;
 		}
 
 		public string CardNumber
 		{
-			get { throw new NotImplementedException("job 6"); }
-			set { throw new NotImplementedException("job 6"); }
+			get { return iCardNumber; }
+			set { iCardNumber = value; }
 		}
+
+		private string iCardNumber;
 	}
 }

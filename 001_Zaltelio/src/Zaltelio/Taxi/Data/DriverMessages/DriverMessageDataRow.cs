@@ -1,4 +1,3 @@
-using System;
 using Zaltelio.Data;
 
 namespace Zaltelio.Taxi.Data.DriverMessages
@@ -8,19 +7,30 @@ namespace Zaltelio.Taxi.Data.DriverMessages
 	/// </summary>
 	public class DriverMessageDataRow : TableDataRow
 	{
+		public DriverMessageDataRow(int aMessageNumber, string aMessage, int aMaxResponseLength)
+		{
+			iMessageNumber = aMessageNumber;
+			iMessage = aMessage;
+			iMaxResponseLength = aMaxResponseLength;
+		}
+
 		public int MessageNumber
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iMessageNumber; }
 		}
 
 		public string Message
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iMessage; }
 		}
 
 		public int MaxResponseLength
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iMaxResponseLength; }
 		}
+
+		private int iMessageNumber;
+		private string iMessage;
+		private int iMaxResponseLength;
 	}
 }

@@ -29,6 +29,45 @@ namespace Zaltelio.Taxi.Data.DriverMessages
 			iDisplays.Clear();
 		}
 
+		/// <summary>
+		/// The base's new list takes the place of the old one; the displays hear of a full refresh
+		/// (a null row).
+		/// </summary>
+		public void Replace(List<DriverMessageDataRow> aRows)
+		{
+			iRows = new List<DriverMessageDataRow>(aRows);
+			UpdateDisplays(-1, null);
+		}
+
+		/// <summary>
+		/// A message the base changed takes the place of the row with its number, or is added after
+		/// the others when there is none; the displays hear of that row alone.
+		/// </summary>
+		public void Update(DriverMessageDataRow aRow)
+		{
+			int position = iRows.FindIndex(aExisting => aExisting.MessageNumber == aRow.MessageNumber);
+
+			if (position < 0)
+			{
+				position = iRows.Count;
+				iRows.Add(aRow);
+			}
+			else
+			{
+				iRows[position] = aRow;
+			}
+
+			UpdateDisplays(position, aRow);
+		}
+
+		private void UpdateDisplays(int aRowPos, DriverMessageDataRow aRow)
+		{
+			foreach (IDataSourceDisplay display in iDisplays)
+			{
+				display.UpdateDisplay(aRowPos, aRow);
+			}
+		}
+
 		private List<DriverMessageDataRow> iRows = new List<DriverMessageDataRow>();
 		private List<IDataSourceDisplay> iDisplays = new List<IDataSourceDisplay>();
 	}

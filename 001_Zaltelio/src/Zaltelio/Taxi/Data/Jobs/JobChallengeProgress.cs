@@ -8,24 +8,37 @@ namespace Zaltelio.Taxi.Data.Jobs
 	/// </summary>
 	public class JobChallengeProgress
 	{
+		public JobChallengeProgress(string aChallengeName, int aBookingsGoal, int aCurrentBookingsCount, List<int> aIconIds)
+		{
+			iChallengeName = aChallengeName;
+			iBookingsGoal = aBookingsGoal;
+			iCurrentBookingsCount = aCurrentBookingsCount;
+			iIconIds = aIconIds;
+		}
+
 		public string ChallengeName
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iChallengeName; }
 		}
 
 		public int BookingsGoal
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iBookingsGoal; }
 		}
 
 		public int CurrentBookingsCount
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iCurrentBookingsCount; }
 		}
 
 		public List<int> IconIds
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iIconIds; }
 		}
+
+		private string iChallengeName;
+		private int iBookingsGoal;
+		private int iCurrentBookingsCount;
+		private List<int> iIconIds;
 	}
 }

@@ -7,19 +7,30 @@ namespace Zaltelio.Taxi.Data.Jobs
 	/// </summary>
 	public class JobIncentive
 	{
+		public JobIncentive(int aAmount, int aProgress, int aTotal)
+		{
+			iAmount = aAmount;
+			iProgress = aProgress;
+			iTotal = aTotal;
+		}
+
 		public int Amount
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iAmount; }
 		}
 
 		public int Progress
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iProgress; }
 		}
 
 		public int Total
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iTotal; }
 		}
+
+		private int iAmount;
+		private int iProgress;
+		private int iTotal;
 	}
 }

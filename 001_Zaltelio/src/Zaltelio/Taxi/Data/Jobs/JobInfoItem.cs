@@ -1,4 +1,5 @@
 using System;
+using Zaltelio.Taxi.Data.Comms;
 
 namespace Zaltelio.Taxi.Data.Jobs
 {
@@ -7,19 +8,34 @@ namespace Zaltelio.Taxi.Data.Jobs
 	/// </summary>
 	public class JobInfoItem
 	{
+		/// <summary>
+		/// Reads an item as job offers and job changes carry it: the field id (Byte), whether the
+		/// driver sees it before accepting (Boolean), then its text (String).
+		/// </summary>
+		public JobInfoItem(MessageReader aReader)
+		{
+			iFieldId = (JobInfoField)aReader.ReadByte();
+			iShowBeforeAccept = aReader.ReadBoolean();
+			iText = aReader.ReadString();
+		}
+
 		public JobInfoField FieldId
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iFieldId; }
 		}
 
 		public string Text
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iText; }
 		}
 
 		public bool ShowBeforeAccept
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iShowBeforeAccept; }
 		}
+
+		private JobInfoField iFieldId;
+		private string iText;
+		private bool iShowBeforeAccept;
 	}
 }

@@ -7,29 +7,47 @@ namespace Zaltelio.Taxi.Data.Jobs
 	/// </summary>
 	public class JobPriceInfo
 	{
+		public JobPriceInfo(uint aCost, uint aDiscount, float aDiscountPercentage, uint aFareFlags, uint aFare)
+		{
+			iCost = aCost;
+			iDiscount = aDiscount;
+			iDiscountPercentage = aDiscountPercentage;
+			iFareFlags = aFareFlags;
+			iFare = aFare;
+		}
+
 		public uint Cost
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iCost; }
 		}
 
 		public uint Discount
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iDiscount; }
 		}
 
 		public float DiscountPercentage
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iDiscountPercentage; }
 		}
 
+		/// <summary>
+		/// Bit 0 set: the fare is the price to charge, whatever fixed price the job has.
+		/// </summary>
 		public uint FareFlags
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iFareFlags; }
 		}
 
 		public uint Fare
 		{
-			get { throw new NotImplementedException("job 3"); }
+			get { return iFare; }
 		}
+
+		private uint iCost;
+		private uint iDiscount;
+		private float iDiscountPercentage;
+		private uint iFareFlags;
+		private uint iFare;
 	}
 }

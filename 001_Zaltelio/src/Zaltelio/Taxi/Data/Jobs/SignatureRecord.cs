@@ -9,7 +9,31 @@ namespace Zaltelio.Taxi.Data.Jobs
 	{
 		public SignatureRecord(ushort aMdtId, uint aJobNumber, byte[] aSignature)
 		{
-			throw new NotImplementedException("job 3");
+			iMdtId = aMdtId;
+			iJobNumber = aJobNumber;
+			iSignature = aSignature;
 		}
+
+		public ushort MdtId
+		{
+			get { return iMdtId; }
+		}
+
+		public uint JobNumber
+		{
+			get { return iJobNumber; }
+		}
+
+		/// <summary>
+		/// The signature as SignatureImage.ToBinary gives it.
+		/// </summary>
+		public byte[] Signature
+		{
+			get { return iSignature; }
+		}
+
+		private ushort iMdtId;
+		private uint iJobNumber;
+		private byte[] iSignature;
 	}
 }

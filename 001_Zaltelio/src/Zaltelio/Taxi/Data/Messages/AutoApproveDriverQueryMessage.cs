@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace Zaltelio.Taxi.Data.Messages
@@ -8,29 +7,45 @@ namespace Zaltelio.Taxi.Data.Messages
 	/// </summary>
 	public class AutoApproveDriverQueryMessage
 	{
+		public AutoApproveDriverQueryMessage(string aQuestion, IList<string> aCommonResponses,
+			string aPhotoRequest, string aSignatureRequest, byte aFlags)
+		{
+			iQuestion = aQuestion;
+			iCommonResponses = aCommonResponses;
+			iPhotoRequest = aPhotoRequest;
+			iSignatureRequest = aSignatureRequest;
+			iFlags = aFlags;
+		}
+
 		public string Question
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iQuestion; }
 		}
 
 		public IList<string> CommonResponses
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iCommonResponses; }
 		}
 
 		public string PhotoRequest
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iPhotoRequest; }
 		}
 
 		public string SignatureRequest
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iSignatureRequest; }
 		}
 
 		public byte Flags
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iFlags; }
 		}
+
+		private string iQuestion;
+		private IList<string> iCommonResponses;
+		private string iPhotoRequest;
+		private string iSignatureRequest;
+		private byte iFlags;
 	}
 }

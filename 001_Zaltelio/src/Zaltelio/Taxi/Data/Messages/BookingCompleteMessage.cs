@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace Zaltelio.Taxi.Data.Messages
@@ -8,34 +7,52 @@ namespace Zaltelio.Taxi.Data.Messages
 	/// </summary>
 	public class BookingCompleteMessage
 	{
+		public BookingCompleteMessage(int aPointsEarned, uint aPointsImage, int aStreakProgress, List<PerkItem> aPerksEarned,
+			List<PerkItem> aPerksNotEarned, List<ChallengeProgressItem> aChallengeProgress)
+		{
+			iPointsEarned = aPointsEarned;
+			iPointsImage = aPointsImage;
+			iStreakProgress = aStreakProgress;
+			iPerksEarned = aPerksEarned;
+			iPerksNotEarned = aPerksNotEarned;
+			iChallengeProgress = aChallengeProgress;
+		}
+
 		public List<PerkItem> PerksEarned
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iPerksEarned; }
 		}
 
 		public List<PerkItem> PerksNotEarned
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iPerksNotEarned; }
 		}
 
 		public List<ChallengeProgressItem> ChallengeProgress
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iChallengeProgress; }
 		}
 
 		public int PointsEarned
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iPointsEarned; }
 		}
 
 		public uint PointsImage
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iPointsImage; }
 		}
 
 		public int StreakProgress
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iStreakProgress; }
 		}
+
+		private int iPointsEarned;
+		private uint iPointsImage;
+		private int iStreakProgress;
+		private List<PerkItem> iPerksEarned;
+		private List<PerkItem> iPerksNotEarned;
+		private List<ChallengeProgressItem> iChallengeProgress;
 	}
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace Zaltelio.Taxi.Data.Messages
 {
 	/// <summary>
@@ -7,34 +5,52 @@ namespace Zaltelio.Taxi.Data.Messages
 	/// </summary>
 	public class ChallengeProgressItem
 	{
+		public ChallengeProgressItem(uint aImage, string aPerkName, string aSourceName, short aProgress,
+			short aBookingsRequired, int aSecondsUntilProgressReset)
+		{
+			iImage = aImage;
+			iPerkName = aPerkName;
+			iSourceName = aSourceName;
+			iProgress = aProgress;
+			iBookingsRequired = aBookingsRequired;
+			iSecondsUntilProgressReset = aSecondsUntilProgressReset;
+		}
+
 		public uint Image
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iImage; }
 		}
 
 		public string PerkName
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iPerkName; }
 		}
 
 		public string SourceName
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iSourceName; }
 		}
 
 		public short Progress
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iProgress; }
 		}
 
 		public short BookingsRequired
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iBookingsRequired; }
 		}
 
 		public int SecondsUntilProgressReset
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iSecondsUntilProgressReset; }
 		}
+
+		private uint iImage;
+		private string iPerkName;
+		private string iSourceName;
+		private short iProgress;
+		private short iBookingsRequired;
+		private int iSecondsUntilProgressReset;
 	}
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace Zaltelio.Taxi.Data.Messages
 {
 	/// <summary>
@@ -7,29 +5,44 @@ namespace Zaltelio.Taxi.Data.Messages
 	/// </summary>
 	public class EnquiryMessage
 	{
+		public EnquiryMessage(int aSequenceNumber, int aTimeout, byte aEnquiryType, string aTitle, string aText)
+		{
+			iSequenceNumber = aSequenceNumber;
+			iTimeout = aTimeout;
+			iEnquiryType = aEnquiryType;
+			iTitle = aTitle;
+			iText = aText;
+		}
+
 		public int SequenceNumber
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iSequenceNumber; }
 		}
 
 		public int Timeout
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iTimeout; }
 		}
 
 		public byte EnquiryType
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iEnquiryType; }
 		}
 
 		public string Title
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iTitle; }
 		}
 
 		public string Text
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iText; }
 		}
+
+		private int iSequenceNumber;
+		private int iTimeout;
+		private byte iEnquiryType;
+		private string iTitle;
+		private string iText;
 	}
 }

@@ -1,4 +1,3 @@
-using System;
 using Zaltelio.Data;
 
 namespace Zaltelio.Taxi.Data.Messages
@@ -17,17 +16,21 @@ namespace Zaltelio.Taxi.Data.Messages
 
 		public MessageDataRow(string aMessage, MessageType aType)
 		{
-			throw new NotImplementedException("job 9");
+			iMessage = aMessage;
+			iType = aType;
 		}
 
 		public string Message
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iMessage; }
 		}
 
 		public MessageType Type
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iType; }
 		}
+
+		private string iMessage;
+		private MessageType iType;
 	}
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace Zaltelio.Taxi.Data.Messages
 {
 	/// <summary>
@@ -7,34 +5,54 @@ namespace Zaltelio.Taxi.Data.Messages
 	/// </summary>
 	public class PerkItem
 	{
+		public PerkItem(uint aImage, string aPerkName, string aSourceName, int aPointsEarned, int aCashBonus, int aHeld)
+		{
+			iImage = aImage;
+			iPerkName = aPerkName;
+			iSourceName = aSourceName;
+			iPointsEarned = aPointsEarned;
+			iCashBonus = aCashBonus;
+			iHeld = aHeld;
+		}
+
 		public uint Image
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iImage; }
 		}
 
 		public string PerkName
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iPerkName; }
 		}
 
 		public string SourceName
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iSourceName; }
 		}
 
 		public int PointsEarned
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iPointsEarned; }
 		}
 
 		public int CashBonus
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iCashBonus; }
 		}
 
+		/// <summary>
+		/// For a perk not earned, what the base holds back; a perk earned holds nothing back.
+		/// </summary>
 		public int Held
 		{
-			get { throw new NotImplementedException("job 9"); }
+			get { return iHeld; }
 		}
+
+		private uint iImage;
+		private string iPerkName;
+		private string iSourceName;
+		private int iPointsEarned;
+		private int iCashBonus;
+		private int iHeld;
 	}
 }

@@ -21,12 +21,53 @@ namespace Zaltelio.Taxi.Data.Zones
 			get { return iLastModified; }
 		}
 
+		/// <summary>
+		/// False when an area is a polygon of fewer than three points, which holds nothing.
+		/// </summary>
+		public bool Valid
+		{
+			get { return iAreas.TrueForAll(aArea => aArea.Valid); }
+		}
+
+		/// <summary>
+		/// The area the vehicle was in at the last position, or null when it was in none.
+		/// </summary>
+		public ChargingArea CurrentArea
+		{
+			get { return iCurrentArea; }
+		}
+
+		/// <summary>
+		/// The last position given, or null before the first.
+		/// </summary>
+		public MapPoint Position
+		{
+			get { return iPosition; }
+		}
+
+		/// <summary>
+		/// The vehicle is at the position: the first area holding it becomes the current one.
+		/// </summary>
 		public void Update(MapPoint aPosition)
 		{
-			throw new NotImplementedException("job 8");
+			ChargingArea current = null;
+
+			foreach (ChargingArea area in iAreas)
+			{
+				if (area.Contains(aPosition))
+				{
+					current = area;
+					break;
+				}
+			}
+
+			iPosition = aPosition;
+			iCurrentArea = current;
 		}
 
 		private List<ChargingArea> iAreas;
 		private DateTime iLastModified;
+		private MapPoint iPosition;
+		private ChargingArea iCurrentArea;
 	}
 }

@@ -8,24 +8,37 @@ namespace Zaltelio.Taxi.Data.Zones
 	/// </summary>
 	public class WallStatusItem
 	{
+		public WallStatusItem(List<short> aZones, bool aBlocking, bool aSurging, int aSurgePercentage)
+		{
+			iZones = aZones;
+			iBlocking = aBlocking;
+			iSurging = aSurging;
+			iSurgePercentage = aSurgePercentage;
+		}
+
 		public List<short> Zones
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iZones; }
 		}
 
 		public bool Blocking
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iBlocking; }
 		}
 
 		public bool Surging
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iSurging; }
 		}
 
 		public int SurgePercentage
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iSurgePercentage; }
 		}
+
+		private List<short> iZones;
+		private bool iBlocking;
+		private bool iSurging;
+		private int iSurgePercentage;
 	}
 }

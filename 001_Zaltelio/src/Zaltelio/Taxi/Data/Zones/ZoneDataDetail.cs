@@ -8,14 +8,23 @@ namespace Zaltelio.Taxi.Data.Zones
 	/// </summary>
 	public class ZoneDataDetail
 	{
+		public ZoneDataDetail(short aZoneNumber, List<ZoneDataDetailPage> aPages)
+		{
+			iZoneNumber = aZoneNumber;
+			iPages = aPages;
+		}
+
 		public short ZoneNumber
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iZoneNumber; }
 		}
 
 		public List<ZoneDataDetailPage> Pages
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iPages; }
 		}
+
+		private short iZoneNumber;
+		private List<ZoneDataDetailPage> iPages;
 	}
 }

@@ -10,49 +10,63 @@ namespace Zaltelio.Taxi.Data.Zones
 	{
 		public ZoneDataRow(short aNumber, string aName, byte aNumberOfPoints)
 		{
-			throw new NotImplementedException("job 8");
+			iNumber = aNumber;
+			iName = aName;
+			iNumberOfPoints = aNumberOfPoints;
 		}
 
 		public short Number
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iNumber; }
 		}
 
 		public string Name
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iName; }
 		}
 
 		public byte NumberOfPoints
 		{
-			get { throw new NotImplementedException("job 8"); }
-			set { throw new NotImplementedException("job 8"); }
+			get { return iNumberOfPoints; }
+			set { iNumberOfPoints = value; }
 		}
 
+		/// <summary>
+		/// Set when a count changes, cleared once the change has gone to the driver app.
+		/// </summary>
 		public bool Modified
 		{
-			get { throw new NotImplementedException("job 8"); }
-			set { throw new NotImplementedException("job 8"); }
+			get { return iModified; }
+			set { iModified = value; }
 		}
 
 		public ZoneCount CarCount
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iCarCount; }
 		}
 
 		public ZoneCount JobCount
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iJobCount; }
 		}
 
 		public ZoneCount JobsInNext15Mins
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iJobsInNext15Mins; }
 		}
 
 		public ZoneCount JobsInNext30Mins
 		{
-			get { throw new NotImplementedException("job 8"); }
+			get { return iJobsInNext30Mins; }
 		}
+
+		private short iNumber;
+		private string iName;
+		private byte iNumberOfPoints;
+		private bool iModified;
+		private ZoneCount iCarCount = new ZoneCount();
+		private ZoneCount iJobCount = new ZoneCount();
+		private ZoneCount iJobsInNext15Mins = new ZoneCount();
+		private ZoneCount iJobsInNext30Mins = new ZoneCount();
 	}
 }
