@@ -7,7 +7,9 @@ using Com.Zaltelio.Driverservice;
 using Xunit;
 using Zaltelio.Core.Utility;
 using Zaltelio.Parameters;
+using Zaltelio.Parameters.Globals;
 using Zaltelio.Taxi.Data;
+using Zaltelio.Taxi.Data.Comms;
 using Zaltelio.Taxi.Data.Parameters;
 
 namespace Zaltelio.Tests.Service
@@ -123,6 +125,28 @@ namespace Zaltelio.Tests.Service
 				Assert.Equal(77, DeviceSecurity.Current.SystemId);
 				Assert.Equal("base.example", DeviceSecurity.Current.EndPoints.DataChannelEndPoints.Single().Host);
 				Assert.Empty((IEnumerable<ZaltelioEndPoint>)host.Observer.WaitFor("OnApiHostChanged")[0]);
+			}
+		}
+	
+
+		[Fact]
+		public void StartUpMessageSettingsReachTheDriverApp()
+		{
+			using (var host = new ServiceHost())
+			{
+				host.WaitForState(ZaltelioInitState.NeedActivation);
+				host.Feed(BaseToMobileMessage.STARTUP, new MessageWriter().Write(true).Write(false).Write(false).Write(false)
+					.Write(true).Write(true).Write(false).Write(DeviceSecurity.Current.CurrentProgramId).Write(DeviceSecurity.Current.CurrentProgramVersion).ToArray());
+				var changed = host.Observer.WaitFor("OnSettingsChanged");
+				var settings = (ZaltelioSettings)changed[1];
+				Assert.False((bool)changed[0]);
+				Assert.True(settings.AllowPickUpIfMeterDisconnected && settings.CardReaderSupportsGratuity && settings.MeterOnImpliesPob);
+				Assert.False(settings.AutomaticWaitingTime || settings.RejectJobIfNoCardReader);
+
+				// another program version needs a restart
+				host.Feed(BaseToMobileMessage.STARTUP, new MessageWriter().Write(false).Write(false).Write(false).Write(false)
+					.Write(false).Write(false).Write(false).Write(DeviceSecurity.Current.CurrentProgramId).Write(DeviceSecurity.Current.CurrentProgramVersion + 1).ToArray());
+				Assert.True((bool)host.Observer.WaitFor("OnSettingsChanged", aArgs => (bool)aArgs[0])[0]);
 			}
 		}
 	}

@@ -51,7 +51,7 @@ namespace Zaltelio.Parameters
 		/// <summary>
 		/// The dispatch system's settings for its devices.
 		/// </summary>
-		public SystemSettings SystemSettings { get; } = new SystemSettings();
+		public SystemSettings SystemSettings { get; set; } = new SystemSettings();
 
 		public bool ActivationComplete
 		{

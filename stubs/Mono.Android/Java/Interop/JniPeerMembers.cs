@@ -62,12 +62,16 @@ namespace Java.Interop
 			T Get<T>(string aEncodedMember, IJavaPeerable aSelf)
 			{
 				object value;
-				return Self(aSelf).Fields.TryGetValue(aEncodedMember, out value) && value != null ? (T)value : default(T);
+				var fields = Self(aSelf).Fields;
+				lock (fields)
+					return fields.TryGetValue(aEncodedMember, out value) && value != null ? (T)value : default(T);
 			}
 
 			void Set(string aEncodedMember, IJavaPeerable aSelf, object aValue)
 			{
-				Self(aSelf).Fields[aEncodedMember] = aValue;
+				var fields = Self(aSelf).Fields;
+				lock (fields)
+					fields[aEncodedMember] = aValue;
 			}
 
 			public bool GetBooleanValue(string aEncodedMember, IJavaPeerable aSelf) { return Get<bool>(aEncodedMember, aSelf); }

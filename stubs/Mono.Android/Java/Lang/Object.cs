@@ -86,8 +86,13 @@ namespace Java.Lang
 		{
 			if (aObject == null)
 				return null;
-			if (aObject.Peer != null && aType.IsInstanceOfType(aObject.Peer))
-				return aObject.Peer;
+			// one peer per object and type, even when threads ask at once
+			lock (aObject)
+				return aObject.Peer != null && aType.IsInstanceOfType(aObject.Peer) ? aObject.Peer : NewPeer(aObject, aType);
+		}
+
+		static object NewPeer(JavaVmObject aObject, Type aType)
+		{
 			Type peerType = aType;
 			if (aType.IsInterface || aType.IsAbstract)
 				peerType = aType.Assembly.GetType(aType.FullName + "Invoker") ?? aType.Assembly.GetType(aType.Namespace + "." + aType.Name + "Invoker");

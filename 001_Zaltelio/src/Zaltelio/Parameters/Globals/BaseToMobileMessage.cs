@@ -50,6 +50,7 @@ namespace Zaltelio.Parameters.Globals
 		NAK = 0x40,
 		MDT_REJECT = 0x41,
 		STATUS = 0x42,
+		STARTUP = 0x43,
 		JOB_CHANGE = 0x50,
 		DOWNLOAD_GHOST_TARIFF = 0x60,
 		EXTERNAL_CARD_PARAMETERS = 0x80,

@@ -39,6 +39,7 @@ namespace Zaltelio.Taxi.Data
 
 		private void AddRxHandlers()
 		{
+			AddRxHandler(BaseToMobileMessage.STARTUP, OnRxStartUp);
 			AddRxHandler(BaseToMobileMessage.NAK, OnNakReceived);
 			AddRxHandler(BaseToMobileMessage.MDT_REJECT, OnMdtRejectReceived);
 			AddRxHandler(BaseToMobileMessage.STATUS, OnStatusReceived);

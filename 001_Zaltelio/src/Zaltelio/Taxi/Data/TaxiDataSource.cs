@@ -8,6 +8,8 @@ using Zaltelio.OperatingSystems;
 using Zaltelio.Parameters;
 using Zaltelio.Parameters.SpeedDistance;
 using Zaltelio.Taxi.Data.BluetoothTypes;
+using Zaltelio.Taxi.Data.Comms;
+using Zaltelio.Taxi.Data.Messages;
 using Zaltelio.Taxi.Data.Meter;
 using Zaltelio.Taxi.Data.Mobile;
 using Zaltelio.Taxi.Data.Parameters;
@@ -205,6 +207,25 @@ namespace Zaltelio.Taxi.Data
 		{
 			iUserInterface.GetKmpInterface().Log(string.Format("Device fingerprint {0} {1}", aFingerprint1, aFingerprint2));
 			Device.Current.SetSecurityUniqueId(aDeviceGuid);
+		}
+
+		/// <summary>
+		/// The base's start-up message: its settings are kept with the device's registration, and
+		/// a program other than the one the device runs needs a restart.
+		/// </summary>
+		private void OnRxStartUp(global::Comms.Packet aPacket)
+		{
+			var startUp = new StartUpMessage(new MessageReader(aPacket));
+			DeviceSecurity security = DeviceSecurity.Current;
+			bool restartRequired = startUp.RequiredProgramId != security.CurrentProgramId
+				|| startUp.RequiredProgramVersion != security.CurrentProgramVersion;
+
+			security.SystemSettings = startUp.Settings;
+			security.RequiredProgramId = startUp.RequiredProgramId;
+			security.RequiredProgramVersion = startUp.RequiredProgramVersion;
+			SaveDeviceSecurity();
+
+			iUserInterface.OnStartupReceived(startUp, restartRequired);
 		}
 
 		public void SaveSoftwareVersionsAfterLogin(int aRequiredVersion, int aMinimumVersion, int aStoreVersion)
