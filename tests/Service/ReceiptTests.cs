@@ -15,7 +15,7 @@ namespace Zaltelio.Tests.Service
 	[Collection("Service")]
 	public class ReceiptTests
 	{
-		private const string Template = "Taxi\r\nDistance {Distance}\nWaiting {WaitingTime}\nFare {Fare} + {Extras} + {Gratuity}\nTotal {Total} {Docket}";
+		private const string Template = "Taxi {PlateNumber}\r\nDistance {Distance}\nWaiting {WaitingTime}\nFare {Fare} + {Extras} + {Gratuity}\nTotal {Total} {Docket}";
 
 		[Fact]
 		public void BuiltReceiptHoldsTheValuesInTheLocaleFormatsUntilCleared()
@@ -23,11 +23,12 @@ namespace Zaltelio.Tests.Service
 			using (var host = Started())
 			{
 				Assert.False(host.Binder.HaveReceipt());
+				host.Kmp.Answer("get_PlateNumber", "AB12 CDE");
 				host.Binder.SetReceiptTemplate(Template, null);
 				host.Binder.BuildReceipt(123, 65, 1250, 5, -40, false);
 
 				Assert.True(host.Binder.HaveReceipt());
-				Assert.Equal(new[] { "Taxi", "Distance 12.3 mi", "Waiting 1:05", "Fare £12.50 + £0.05 + -£0.40", "Total £12.15 {Docket}" },
+				Assert.Equal(new[] { "Taxi AB12 CDE", "Distance 12.3 mi", "Waiting 1:05", "Fare £12.50 + £0.05 + -£0.40", "Total £12.15 {Docket}" },
 					host.Binder.Receipt);
 
 				// the internal meter gives its distance in centimetres: 8.05 km is 5.0 miles

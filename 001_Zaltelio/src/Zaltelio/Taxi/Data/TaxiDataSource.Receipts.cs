@@ -41,9 +41,18 @@ namespace Zaltelio.Taxi.Data
 				aDistance = (uint)Locale.Current.DistanceToTenths(aDistance);
 			}
 
+			IKmpInterface kmp = iUserInterface.GetKmpInterface();
+			var details = new Dictionary<string, string>
+			{
+				{ "DriverCallSign", kmp.GetDriverCallSign() },
+				{ "VehicleCallSign", kmp.GetVehicleCallSign() },
+				{ "VatNumber", kmp.GetVatNumber() },
+				{ "PlateNumber", kmp.GetPlateNumber() }
+			};
+
 			lock (iReceiptLock)
 			{
-				iReceipt = iReceiptTemplate == null ? null : iReceiptTemplate.Fill(aDistance, aWaitingTime, aFare, aExtras, aGratuity);
+				iReceipt = iReceiptTemplate == null ? null : iReceiptTemplate.Fill(aDistance, aWaitingTime, aFare, aExtras, aGratuity, details);
 				iReceiptLogo = iReceiptTemplate == null ? null : iReceiptTemplate.Logo;
 			}
 		}

@@ -9,8 +9,9 @@ namespace Zaltelio.Taxi.Data.Receipts
 	/// A receipt's layout as the driver app gives it: lines of text, with a line break between
 	/// them, in which a field's name in braces stands for that value of the journey, and the
 	/// logo printed above them, in the printer's own image form. The fields are {Distance},
-	/// {WaitingTime}, {Fare}, {Extras}, {Gratuity} and {Total} (fare, extras and gratuity); a
-	/// name that is not a field stays as written.
+	/// {WaitingTime}, {Fare}, {Extras}, {Gratuity} and {Total} (fare, extras and gratuity), and the
+	/// details of the cab that the caller gives ({DriverCallSign}, {VehicleCallSign}, {VatNumber},
+	/// {PlateNumber}); a name that is not a field stays as written.
 	/// </summary>
 	public class ReceiptTemplate
 	{
@@ -30,10 +31,11 @@ namespace Zaltelio.Taxi.Data.Receipts
 		/// tenths of the locale's unit, the waiting time from minutes and the money from the
 		/// locale's smallest unit.
 		/// </summary>
-		public List<string> Fill(uint aDistanceTenths, uint aWaitingMinutes, uint aFare, uint aExtras, int aGratuity)
+		public List<string> Fill(uint aDistanceTenths, uint aWaitingMinutes, uint aFare, uint aExtras, int aGratuity,
+			Dictionary<string, string> aDetails)
 		{
 			Locale locale = Locale.Current;
-			var values = new Dictionary<string, string>
+			var values = new Dictionary<string, string>(aDetails)
 			{
 				{ "Distance", FormatDistance(locale, aDistanceTenths) },
 				{ "WaitingTime", string.Format("{0}:{1:00}", aWaitingMinutes / 60, aWaitingMinutes % 60) },
