@@ -124,6 +124,63 @@ namespace Zaltelio.Tests.Service
 		}
 
 		[Fact]
+		public void AFrameCutShortIsDroppedAndTheNextIsHandled()
+		{
+			using (var host = new ServiceHost())
+			{
+				host.ConnectBase();
+				var security = global::Comms.CommsSecurity.Create(DeviceSecurity.Current.CommsSecurityLevel);
+				byte[] frame = global::Comms.PacketCoder.Encode(ServiceHost.Packet(BaseToMobileMessage.MDT_REJECT, new byte[] { 4 }, true), security);
+
+				// one byte after ETX: the second CRC byte is missing
+				Assert.Null(Record.Exception(() => host.Binder.KmpService.OnMessageReceived(frame.Take(frame.Length - 1).ToArray())));
+				host.Binder.KmpService.OnMessageReceived(global::Comms.PacketCoder.Encode(ServiceHost.Packet(BaseToMobileMessage.MDT_REJECT, new byte[] { 5 }, true), security));
+				Assert.Equal((sbyte)5, host.Observer.WaitFor("OnMdtReject")[0]);
+				Assert.Single(host.Observer.Calls("OnMdtReject"));
+			}
+		}
+
+		[Fact]
+		public void TheCommsLayersAnswerForAnotherSourceLeavesTheWaitingMessage()
+		{
+			using (var host = new ServiceHost(ServiceHost.WithProgrammerData("AckRetry.AckResponseTimeout=300")))
+			{
+				host.ConnectBase();
+				TaxiDataSource.Current.SendMessage(MobileToBaseMessage.MDT_MESSAGE, new byte[] { 1 });
+				host.WaitSent(MobileToBaseMessage.MDT_MESSAGE);
+
+				host.Binder.KmpService.OnMessageAckOrNak((int)MessageSource.ePanic, true, 0);
+				Assert.Equal(new object[] { ZaltelioServiceObserverCommsResult.Ack, (int)MessageSource.ePanic }, host.Observer.WaitFor("OnCommandSent"));
+
+				// still waiting: retried, then ended by the base's ack
+				host.Kmp.WaitFor("SendUdpPacket", aArgs => host.Sent(MobileToBaseMessage.MDT_MESSAGE).Count == 2);
+				host.Binder.KmpService.AckReceived(false);
+				Assert.Equal(new object[] { ZaltelioServiceObserverCommsResult.Ack, (int)MessageSource.eNone },
+					host.Observer.WaitFor("OnCommandSent", aArgs => Equals(aArgs[1], (int)MessageSource.eNone)));
+				Assert.Equal(2, host.Observer.Calls("OnCommandSent").Count);
+			}
+		}
+
+		[Fact]
+		public void TheAppHearsTheNetworkUpThenTheBaseAnsweringThenItsSilence()
+		{
+			using (var host = new ServiceHost(ServiceHost.WithProgrammerData("Ping.PingAckTimeout=100")))
+			{
+				Func<ZaltelioServiceObserverGprsConnectionState, int> heard = aState => host.Observer.Calls("OnGprsStateChanged").Count(aArgs => Equals(aArgs[0], aState));
+
+				host.ConnectBase();
+				host.Observer.WaitFor("OnGprsStateChanged", aArgs => Equals(aArgs[0], ZaltelioServiceObserverGprsConnectionState.ConnectedOnGprs));
+
+				host.Binder.KmpService.AckReceived(true);
+				host.Observer.WaitFor("OnGprsStateChanged", aArgs => Equals(aArgs[0], ZaltelioServiceObserverGprsConnectionState.ConnectedToBase));
+
+				// the pings after it go unanswered
+				host.Observer.WaitFor("OnGprsStateChanged", aArgs => heard(ZaltelioServiceObserverGprsConnectionState.ConnectedOnGprs) == 2);
+				Assert.Equal(1, heard(ZaltelioServiceObserverGprsConnectionState.ConnectedToBase));
+			}
+		}
+
+		[Fact]
 		public void AnUnansweredMessageIsRetriedThenGivenUpBeforeTheNextIsSent()
 		{
 			using (var host = new ServiceHost(ServiceHost.WithProgrammerData("AckRetry.AckResponseTimeout=100")))

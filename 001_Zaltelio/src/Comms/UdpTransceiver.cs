@@ -111,11 +111,18 @@ namespace Comms
         /// </summary>
         public void Receive(byte[] aMessage)
         {
-            iLogger.Log("Received {0} byte message", aMessage.Length);
-
-            if (MessageReceived != null)
+            try
             {
-                MessageReceived(aMessage);
+                iLogger.Log("Received {0} byte message", aMessage.Length);
+
+                if (MessageReceived != null)
+                {
+                    MessageReceived(aMessage);
+                }
+            }
+            catch (Exception ex)
+            {
+                iLogger.Log("Receive failed: {0}\r\n{1}", ex.Message, ex.StackTrace);
             }
         }
 

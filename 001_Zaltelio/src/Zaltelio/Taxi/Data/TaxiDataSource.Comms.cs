@@ -217,15 +217,17 @@ namespace Zaltelio.Taxi.Data
 		/// <summary>
 		/// The base has answered the message waiting for its ack, which ends it; the user
 		/// interface hears the answer. An answer when none is waiting is only passed on when it
-		/// names its source (aSource not null).
+		/// names its source (aSource not null). The comms layer's answer (aFromBase false) ends
+		/// the waiting message only when it is for that message's source; any other is passed
+		/// on under its own source.
 		/// </summary>
-		private void EndPendingMessage(bool aAck, ActivationState aActivationState, MessageSource? aSource)
+		private void EndPendingMessage(bool aAck, ActivationState aActivationState, MessageSource? aSource, bool aFromBase = true)
 		{
 			MobileToBaseMessage? message = null;
 
 			lock (iTxLock)
 			{
-				if (iPendingMessage != null)
+				if (iPendingMessage != null && (aFromBase || aSource == iPendingMessage.Source))
 				{
 					ushort length = (ushort)iPendingMessage.Packet.Length;
 
@@ -322,7 +324,7 @@ namespace Zaltelio.Taxi.Data
 		/// </summary>
 		public void OnRxAckOrNak(MessageSource aSource, bool aAck, int aRetryCount)
 		{
-			EndPendingMessage(aAck, ActivationState.None, aSource);
+			EndPendingMessage(aAck, ActivationState.None, aSource, false);
 		}
 
 		/// <summary>
@@ -629,6 +631,17 @@ namespace Zaltelio.Taxi.Data
 		{
 			if (iCommsRunning)
 			{
+				// the user interface names the network up ConnectedOnGprs and the base answering
+				// pings ConnectedOnWiFi (connected to the base)
+				if (aConnectionState == GprsConnectionState.ModemConnected)
+				{
+					aConnectionState = GprsConnectionState.ConnectedOnGprs;
+				}
+				else if (aConnectionState == GprsConnectionState.ConnectedAndActive)
+				{
+					aConnectionState = GprsConnectionState.ConnectedOnWiFi;
+				}
+
 				iUserInterface.UpdateGprsStatus(aConnectionState);
 			}
 		}
