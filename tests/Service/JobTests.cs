@@ -185,6 +185,27 @@ namespace Zaltelio.Tests.Service
 		}
 
 		[Fact]
+		public void ChangeToTheJobInHandLeavesTheOpenOfferItsOwnSequenceNumber()
+		{
+			using (var host = new ServiceHost())
+			{
+				host.ConnectBase();
+				var inHand = Offered(host, KSequence, KBooking);
+				host.Binder.AcceptOrRejectJob(inHand.SequenceNumber, ZaltelioServiceAcceptOrReject.Accept);
+				Answer(host, MobileToBaseMessage.JOB_RESPONSE, 0);
+				var offer = Offered(host, KSequence + 1, KBooking + 1);
+
+				var change = new MessageWriter().Write((ushort)(KSequence + 5)).Write(KBooking).Write(false).Write((byte)0)
+					.Write((byte)1).Write(KCallOnArrival).Write(true).Write("Ring twice");
+				host.Feed(BaseToMobileMessage.JOB_CHANGE, change.ToArray(), true);
+				Assert.Equal((uint)KBooking, (uint)((ZaltelioJob)host.Observer.WaitFor("OnJobModified")[0]).BookingID);
+
+				Assert.True(host.Binder.AcceptOrRejectJob(offer.SequenceNumber, ZaltelioServiceAcceptOrReject.Accept));
+				Assert.Equal(Response(KSequence + 1, KBooking + 1, 0), Answer(host, MobileToBaseMessage.JOB_RESPONSE, 1));
+			}
+		}
+
+		[Fact]
 		public void JobInHandIsUpdatedSignedForAndARankJobStartsPickedUp()
 		{
 			using (var host = new ServiceHost())

@@ -60,6 +60,32 @@ namespace Zaltelio.Tests.Service
 		}
 
 		[Fact]
+		public void DriverMessagesTheCommsLayerHoldsFillTheTableOnEveryStart()
+		{
+			var held = new[] { new ZaltelioDriverMessage { Number = 3, Message = "At rank", MaxResponseLength = 0 },
+				new ZaltelioDriverMessage { Number = 4, Message = "Need fuel", MaxResponseLength = 12 } };
+			var expected = new[] { "3 At rank 0", "4 Need fuel 12" };
+
+			using (var host = new ServiceHost(null, aKmp => aKmp.Answer("GetDriverMessages", held)))
+			{
+				host.WaitForState(ZaltelioInitState.NeedActivation);
+				Assert.Equal(expected, Describe(host.Binder.Config.DriverMessages.Cast<ZaltelioDriverMessage>()));
+				Assert.Equal(expected, Describe((IList<ZaltelioDriverMessage>)host.Observer.WaitFor("OnDriverMessageUpdate")[0]));
+
+				host.Binder.Restart();
+				host.Observer.WaitFor("OnInitProgress", aArgs => host.States.Count(aState => aState == ZaltelioInitState.NeedActivation) == 2);
+				Assert.Equal(expected, Describe(host.Binder.Config.DriverMessages.Cast<ZaltelioDriverMessage>()));
+				Assert.Equal(2, host.Observer.Calls("OnDriverMessageUpdate").Count);
+
+				// nothing held: an empty table
+				host.Kmp.Answer("GetDriverMessages", null);
+				host.Binder.Restart();
+				host.Observer.WaitFor("OnInitProgress", aArgs => host.States.Count(aState => aState == ZaltelioInitState.NeedActivation) == 3);
+				Assert.Empty(host.Binder.Config.DriverMessages);
+			}
+		}
+
+		[Fact]
 		public void LoginPinIsAskedForAndSentWhenItFits()
 		{
 			using (var host = Start())

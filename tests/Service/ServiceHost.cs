@@ -27,7 +27,10 @@ namespace Zaltelio.Tests.Service
 	/// </summary>
 	internal sealed class ServiceHost : IDisposable
 	{
-		public ServiceHost(Action<string> aPrepareFilesFolder = null)
+		/// <summary>
+		/// aAnswerKmp sets what the KMP observer answers before the service first asks it.
+		/// </summary>
+		public ServiceHost(Action<string> aPrepareFilesFolder = null, Action<Recorder> aAnswerKmp = null)
 		{
 			FilesFolder = Path.Combine(Path.GetTempPath(), "ZaltelioServiceTests", Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(FilesFolder);
@@ -36,7 +39,9 @@ namespace Zaltelio.Tests.Service
 			Service = new MainService(new Context(FilesFolder));
 			Binder = Service.GetBinder();
 			FirstState = Binder.SetObserver(Recorder.Create<IZaltelioServiceObserver>(out Observer), "1.0.0");
-			Binder.KmpService.SetObserver(Recorder.Create<IKmpServiceObserver>(out Kmp));
+			IKmpServiceObserver kmp = Recorder.Create<IKmpServiceObserver>(out Kmp);
+			aAnswerKmp?.Invoke(Kmp);
+			Binder.KmpService.SetObserver(kmp);
 		}
 
 		public readonly string FilesFolder;

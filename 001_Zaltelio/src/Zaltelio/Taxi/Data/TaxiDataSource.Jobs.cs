@@ -20,7 +20,7 @@ namespace Zaltelio.Taxi.Data
 		public SignatureDataSource iSignatureDataSource = new SignatureDataSource();
 
 		/// <summary>
-		/// The sequence number of the last job message handled (a job offer or change). The
+		/// The sequence number of the job on offer (its offer, or the last change to it). The
 		/// driver's answer to an offer carries it, and the driver app gets it with the job.
 		/// </summary>
 		public ushort MdtJobSequenceNum
@@ -303,7 +303,11 @@ namespace Zaltelio.Taxi.Data
 
 			if (job != null && page < job.Pages.Count)
 			{
-				iMdtJobSequenceNum = sequenceNum;
+				// the change's number is the offer's only when it changes the job on offer
+				if (job == iJobHistory.OfferedJob)
+				{
+					iMdtJobSequenceNum = sequenceNum;
+				}
 
 				foreach (JobInfoItem change in changes)
 				{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Com.Zaltelio.Driverservice;
 using Zaltelio.Core.Gps;
 using Zaltelio.Core.Threading;
 using Zaltelio.OperatingSystems;
@@ -231,6 +232,29 @@ namespace Zaltelio.Taxi.Data
 		private static DriverMessageDataRow ReadDriverMessage(MessageReader aReader)
 		{
 			return new DriverMessageDataRow(aReader.ReadInt32(), aReader.ReadString(), aReader.ReadUInt16());
+		}
+
+		/// <summary>
+		/// The driver messages the comms layer holds fill the table when the data is created,
+		/// until the base sends its list.
+		/// </summary>
+		private void LoadDriverMessages()
+		{
+			ZaltelioDriverMessage[] messages = iUserInterface.GetKmpInterface().GetDriverMessages();
+
+			if (messages == null || messages.Length == 0)
+			{
+				return;
+			}
+
+			var rows = new List<DriverMessageDataRow>();
+
+			foreach (ZaltelioDriverMessage message in messages)
+			{
+				rows.Add(new DriverMessageDataRow(message.Number, message.Message, message.MaxResponseLength));
+			}
+
+			Window.Synchroniser.Invoke(new Action<List<DriverMessageDataRow>>(iDriverMessages.Replace), rows);
 		}
 
 		/// <summary>

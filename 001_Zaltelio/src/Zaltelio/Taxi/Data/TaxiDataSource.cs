@@ -85,6 +85,7 @@ namespace Zaltelio.Taxi.Data
 
 			MdtStatus.Instance.Initialise();
 			AddRxHandlers();
+			LoadDriverMessages();
 			StartCommsChannels();
 			StartBackgroundTick();
 

@@ -19,9 +19,17 @@ namespace Zaltelio.Taxi.Data.DriverMessages
 			get { return iRows[aIndex]; }
 		}
 
+		/// <summary>
+		/// A display that registers hears of the rows the table already holds (a full refresh).
+		/// </summary>
 		public void RegisterInterface(IDataSourceDisplay aDisplay)
 		{
 			iDisplays.Add(aDisplay);
+
+			if (iRows.Count > 0)
+			{
+				aDisplay.UpdateDisplay(-1, null);
+			}
 		}
 
 		public void UnregisterAllInterfaces()
