@@ -3,6 +3,7 @@ using System.Linq;
 using Com.Zaltelio.Driverservice;
 using Xunit;
 using Zaltelio.Devices;
+using Zaltelio.Parameters;
 using Zaltelio.Parameters.Globals;
 using Zaltelio.Taxi.Data.Comms;
 
@@ -116,6 +117,44 @@ namespace Zaltelio.Tests.Service
 
 				binder.AbortTransaction(payment);
 				Assert.Equal(1, ExternalCardReader.Current.Aborts);
+			}
+		}
+
+		[Fact]
+		public void APaymentTheDevicesOwnReaderEndsReachesTheBaseTheTotalsAndTheApp()
+		{
+			using (var host = new ServiceHost(ServiceHost.WithProgrammerData("Swipe.ExternalCardReaderHandledByApp=false", "Swipe.ExternalCardReaderType=Standard")))
+			{
+				host.ConnectBase();
+				var binder = host.Binder;
+				binder.SetCardReaderConnected(true);
+				var totals = binder.PaymentTotals;
+
+				var payment = binder.CreatePaymentTransaction(900, "C7", false);
+				payment.TransactionId = "GW-2";
+				payment.Gratuity = 100;
+				Assert.True(binder.BeginTransaction(payment));
+				ExternalCardReader.Current.EndPayment(ExternalCardHandler.CardStatus.Authorised);
+
+				var report = new MessageReader(host.WaitSent(MobileToBaseMessage.EXTERNAL_CARD_PAYMENT), 0);
+				Assert.Equal((byte)ExternalCardHandler.CardStatus.Authorised, report.ReadByte());
+				Assert.False(report.ReadBoolean());
+				Assert.Equal(new uint[] { 900, 0, 100 }, new[] { report.ReadUInt32(), report.ReadUInt32(), report.ReadUInt32() });
+				Assert.Equal(900L, ((ExternalCardTransactionHolder)host.Kmp.WaitFor("OnExternalCardPaymentTaken")[0]).Fare);
+				Assert.Equal((totals.Fare + 900, totals.Gratuity + 100), (binder.PaymentTotals.Fare, binder.PaymentTotals.Gratuity));
+				var end = host.Observer.WaitFor("OnPaymentTransactionEnd");
+				Assert.Equal((ZaltelioPaymentTransaction.Status.Authorised, 900, true), (((ZaltelioPaymentTransaction)end[0]).Result, ((ZaltelioPaymentTransaction)end[0]).Fare, (bool)end[1]));
+
+				// a declined one reaches the base (once the first is acked) and the app, not the totals
+				binder.KmpService.OnMessageAckOrNak((int)MessageSource.eNone, true, 0);
+				Assert.True(binder.BeginTransaction(binder.CreatePaymentTransaction(400, "C7", false)));
+				ExternalCardReader.Current.EndPayment(ExternalCardHandler.CardStatus.NotAuthorised);
+				end = host.Observer.WaitFor("OnPaymentTransactionEnd", aArgs => ((ZaltelioPaymentTransaction)aArgs[0]).Fare == 400);
+				Assert.Equal((ZaltelioPaymentTransaction.Status.NotAuthorised, true), (((ZaltelioPaymentTransaction)end[0]).Result, (bool)end[1]));
+				host.Kmp.WaitFor("SendUdpPacket", aArgs => host.Sent(MobileToBaseMessage.EXTERNAL_CARD_PAYMENT).Count == 2);
+				Assert.Equal((byte)ExternalCardHandler.CardStatus.NotAuthorised, host.Sent(MobileToBaseMessage.EXTERNAL_CARD_PAYMENT)[1][0]);
+				Assert.Single(host.Kmp.Calls("OnExternalCardPaymentTaken"));
+				Assert.Equal((totals.Fare + 900, totals.Gratuity + 100), (binder.PaymentTotals.Fare, binder.PaymentTotals.Gratuity));
 			}
 		}
 

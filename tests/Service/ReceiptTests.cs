@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Threading;
+using Android.OS;
 using Com.Zaltelio.Driverservice;
 using Xunit;
 using Zaltelio.Core.Bluetooth;
@@ -83,6 +85,31 @@ namespace Zaltelio.Tests.Service
 				Assert.False(host.Binder.IsPrinterAvailable);
 				Assert.False(BluetoothRadio.Current.IsConnected(address));
 				Assert.False(host.Binder.DisconnectBluetoothDevice(ZaltelioBluetoothDevice.Type.Printer));
+			}
+		}
+
+		[Fact]
+		public void AnAbortRightAfterPrintReceiptHoldsForThatPrintOnly()
+		{
+			using (var host = Started())
+			{
+				const string address = "00:11:22:33:44:06";
+				Connect(host, ZaltelioBluetoothDevice.Type.Printer, address);
+				host.Binder.SetReceiptTemplate("Fare {Fare}\nThank you", new byte[] { 0x1D });
+				host.Binder.BuildReceipt(0, 0, 700, 0, 0, false);
+
+				// the UI thread is busy until the abort has come
+				var busy = new ManualResetEventSlim();
+				new Handler(Looper.MainLooper).Post(() => busy.Wait());
+				host.Binder.PrintReceipt();
+				host.Binder.AbortPrinting();
+				busy.Set();
+				host.Observer.WaitFor("OnPrintingComplete");
+				Assert.Empty(BluetoothRadio.Current.Received(address));
+
+				host.Binder.PrintReceipt();
+				host.Observer.WaitFor("OnPrintingComplete", aArgs => host.Observer.Calls("OnPrintingComplete").Count == 2);
+				Assert.Equal(new byte[] { 0x1D }.Concat(Locale.Current.Encoding.GetBytes("Fare £7.00\nThank you\n")), BluetoothRadio.Current.Received(address));
 			}
 		}
 

@@ -5,7 +5,8 @@ namespace Zaltelio.Devices
 	/// <summary>
 	/// Runs card payments through the external card reader, one transaction at a time: started
 	/// (by the driver app's reader, or by the device's own), then completed with its result or
-	/// aborted, then ended. The result is always the one the driver app reports.
+	/// aborted, then ended. The result is the one the driver app reports, or the one the device's
+	/// reader ends the payment with.
 	/// </summary>
 	public class ExternalCardHandler
 	{

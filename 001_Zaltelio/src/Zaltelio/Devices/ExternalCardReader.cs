@@ -7,7 +7,7 @@ namespace Zaltelio.Devices
 	/// A stand-in for the card reader device the service runs itself (no reader is attached
 	/// here): it records the payments it is given and how often one was aborted, and passes on
 	/// the cards swiped on it. It never decides a payment; the result is the one the driver app
-	/// reports.
+	/// reports, or the one a host that plays the device gives through EndPayment.
 	/// </summary>
 	public class ExternalCardReader
 	{
@@ -20,6 +20,11 @@ namespace Zaltelio.Devices
 		/// Raised when a card is swiped, with its number; null when it could not be read.
 		/// </summary>
 		public event Action<string> CardSwiped;
+
+		/// <summary>
+		/// Raised when the reader ends a payment by itself, with its result set in its status.
+		/// </summary>
+		public event Action<ExternalCardTransaction> PaymentEnded;
 
 		public bool StartPayment(ExternalCardTransaction aTransaction)
 		{
@@ -69,6 +74,28 @@ namespace Zaltelio.Devices
 			if (cardSwiped != null)
 			{
 				cardSwiped(aCardNumber);
+			}
+		}
+
+		/// <summary>
+		/// The reader ends the payment it was given last with its result, as the device reports
+		/// it; nothing when that payment is no longer in progress.
+		/// </summary>
+		public void EndPayment(ExternalCardHandler.CardStatus aResult)
+		{
+			ExternalCardTransaction payment;
+
+			lock (iPayments)
+			{
+				payment = iPayments.Count == 0 ? null : iPayments[iPayments.Count - 1];
+			}
+
+			Action<ExternalCardTransaction> paymentEnded = PaymentEnded;
+
+			if (payment != null && payment.InProgress && paymentEnded != null)
+			{
+				payment.Status = aResult;
+				paymentEnded(payment);
 			}
 		}
 

@@ -192,8 +192,11 @@ namespace Zaltelio.Taxi.Data
 			AddRxHandler(BaseToMobileMessage.EXTERNAL_CARD_PARAMETERS, OnExternalCardParameters);
 			AddRxHandler(BaseToMobileMessage.PAY_BY_LINK, OnPayByLink);
 
-			// The cards swiped on the card reader come in beside the base's messages.
+			// The cards swiped on the card reader come in beside the base's messages, and so do
+			// the payments it ends by itself, which the driver app hears of as passive ones.
 			iExternalCardHandler.Reader.CardSwiped += OnCardSwiped;
+			iExternalCardHandler.Reader.PaymentEnded += aTransaction =>
+				Window.Synchroniser.Invoke(new Action<ExternalCardTransaction, bool>(CompleteExternalCardTransaction), aTransaction, true);
 		}
 
 		/// <summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Zaltelio.Core.Bluetooth;
 using Zaltelio.Locales;
+using Zaltelio.OperatingSystems;
 
 namespace Zaltelio.Taxi.Data.Receipts
 {
@@ -27,7 +28,10 @@ namespace Zaltelio.Taxi.Data.Receipts
 		/// </summary>
 		public void Print(byte[] aLogo, IList<string> aLines)
 		{
-			iAborted = false;
+			if (iAborted)
+			{
+				return;
+			}
 
 			if (aLogo != null && aLogo.Length > 0 && !BluetoothRadio.Current.Write(iDevice.Address, aLogo))
 			{
@@ -43,9 +47,14 @@ namespace Zaltelio.Taxi.Data.Receipts
 			}
 		}
 
+		/// <summary>
+		/// Stops the print in progress and those asked for before the abort: prints run on the UI
+		/// thread, so the abort holds until the UI thread has run what was queued before it.
+		/// </summary>
 		public void Abort()
 		{
 			iAborted = true;
+			AndroidAppContext.RunOnUiThread(() => iAborted = false);
 		}
 
 		private BluetoothDevice iDevice;
