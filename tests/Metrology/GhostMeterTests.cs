@@ -145,6 +145,24 @@ namespace Zaltelio.Tests.Metrology
 		}
 
 		[Fact]
+		public void ProgressiveTariffChangeKeepsTheFreeWaitingTime()
+		{
+			iMeter.SetFlags(KProgressive);
+			iMeter.FreeWaitingTime = 30;
+			iMeter.Hire(Metered(), false);
+			iMeter.RecoverWaiting(true);
+			Wait(10);
+			Assert.True(iMeter.ChangeTariff(Metered()));
+			// 20 s still free, then 110 s at 30 a minute; the dearer stage starts at 150 s.
+			Wait(20);
+			Assert.Equal(260U, iMeter.AdjustedFare);
+			Wait(110);
+			Assert.True(iMeter.ChangeTariff(Metered()));
+			Wait(10);
+			Assert.Equal(320U, iMeter.AdjustedFare);
+		}
+
+		[Fact]
 		public void FixedPriceHoldsWithWaitingAddedAndCannotBeLeft()
 		{
 			iMeter.SetFlags(KProgressive);

@@ -203,7 +203,7 @@ namespace Zaltelio.Metrology.Logic
 				iDistanceAndTime = aChargingMethod == GhostMeterChargingMethod.DistanceAndTime;
 
 				int fareStage = 0;
-				int waitingStage = 0;
+				int waitingStage = (iTotalWaitingTime < iFreeWaitingTime) ? -1 : 0;
 
 				if(iTariff != null)
 				{
@@ -212,7 +212,7 @@ namespace Zaltelio.Metrology.Logic
 					while(fareStage+1 < iTariff.FareStages.Count && iTariff.FareStages[fareStage+1].BreakDistance < iTotalDistance)
 						fareStage++;
 
-					while(waitingStage+1 < iTariff.WaitingStages.Count && iTariff.WaitingStages[waitingStage+1].BreakSeconds < iTotalWaitingTime)
+					while(waitingStage+1 < iTariff.WaitingStages.Count && iTariff.WaitingStages[waitingStage+1].BreakSeconds + iFreeWaitingTime < iTotalWaitingTime)
 						waitingStage++;
 				}
 
