@@ -46,6 +46,11 @@ namespace Zaltelio.Metrology.Storage
         public EncodedStream(bool aCreate, string aPath)
         {
             FileMode mode = aCreate ? FileMode.Create : FileMode.Open;
+            // Windows refuses to truncate a hidden file, and every file opened here is hidden.
+            if (aCreate && File.Exists(aPath))
+            {
+                File.SetAttributes(aPath, File.GetAttributes(aPath) & ~FileAttributes.Hidden);
+            }
             // FileMode.Open is not an append mode, so this stream starts at offset 0. Writes only
             // land at the end after every existing byte has been read, as DownloadLog.Open does.
             iStream = new FileStream(aPath, mode);
