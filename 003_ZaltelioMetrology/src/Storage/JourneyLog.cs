@@ -208,6 +208,10 @@ namespace Zaltelio.Metrology.Storage
                                 {
                                     date = otherOneInfo.CreationTime;
                                 }
+                                while (sortedFiles.ContainsKey(date))
+                                {
+                                    date = date.AddTicks(1);
+                                }
                                 sortedFiles.Add(date, filename);
                             }
                         }
