@@ -182,6 +182,14 @@ namespace Zaltelio.Tests.Metrology
 			Assert.Equal(1300UL, MetrologyLib.GetTotals(true).Fares);
 		}
 
+		[Fact]
+		public void TariffThatRoundsDownRoundsTheFareDown()
+		{
+			iMeter.Hire(MeterData.Ghost(0, 60, new[] { 0, 60 }, -50), false);
+			iMeter.FixedPrice = 1234;
+			Assert.Equal(1200U, iMeter.AdjustedFare);
+		}
+
 		/// <summary>
 		/// The outage is estimated from the straight line, or from the route when it is under twice
 		/// the straight line and took under twice the time away, plus what was driven since.

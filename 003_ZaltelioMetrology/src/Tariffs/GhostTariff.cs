@@ -155,8 +155,8 @@ namespace Zaltelio.Metrology.Tariffs
         /// <returns></returns>
         public uint AdjustFare(UInt32 aFare, bool aApplyMinimum)
         {
-            // The minimum fare is applied before rounding, so the result is rounded up from the
-            // minimum. For example, a minimum of 250 with a step of 20 gives 260.
+            // The minimum fare is applied before rounding, so the result is rounded from the
+            // minimum. For example, a minimum of 250 with a round up step of 20 gives 260.
             if (aApplyMinimum && (iMinimumPrice > 0) && ((uint)iMinimumPrice > aFare))
             {
                 aFare = (UInt32)iMinimumPrice;
@@ -165,7 +165,7 @@ namespace Zaltelio.Metrology.Tariffs
             //Adjust fare if necessary. 
             if (iFareIncrement > 1)
             {
-                aFare = ((aFare + iFareIncrement - 1) / iFareIncrement * iFareIncrement);
+                aFare = iRoundUp ? ((aFare + iFareIncrement - 1) / iFareIncrement * iFareIncrement) : RoundFareDown(aFare);
             }
 
             return aFare;
