@@ -134,12 +134,14 @@ namespace Zaltelio.Tests.Metrology
 
 		/// <summary>
 		/// The last stage's next distance is the extras word: legacy format gives the extras limit,
-		/// the extended format a minimum charge (here 5 x 100).
+		/// the extended format a minimum charge (here 5 x 100) and, with extras on, a limit of a count
+		/// (bits 8-15) of increments (bits 18-25, here 15 x 10).
 		/// </summary>
 		[Theory]
 		[InlineData(MeterData.KLastStage, 0xFFFFU, 300UL)]
 		[InlineData(0x800000FAU, 250U, 300UL)]
 		[InlineData(0x4C000005U, 0xFFFFU, 500UL)]
+		[InlineData(0xC0280F00U, 150U, 300UL)]
 		public void EndFareAppliesTheMinimumAndBanksTheExtras(uint aExtrasWord, uint aMaxExtras, ulong aFare)
 		{
 			MeterLogic logic = Start(MeterData.KDistanceAndTime, MeterData.Day(aExtrasWord));

@@ -214,7 +214,7 @@ namespace Zaltelio.Metrology.Tariffs
                         }
 
                         //Increment in the extras can be larger in 'tenths' than minor units in Pounds
-                        UInt32 increment = (UInt32)((extrasDef & ExtendedExtrasIncrementMask) >> KFareStageSize) * incrementScaler;
+                        UInt32 increment = (UInt32)((extrasDef & ExtendedExtrasIncrementMask) >> 18) * incrementScaler;
 
                         // The maximum count is in bits 8 to 15, for example a count of 5 with an
                         // increment of 40 gives 200.
