@@ -78,6 +78,24 @@ namespace Zaltelio.Tests.Metrology
 				Assert.Equal(first, log.LoadTariff(3));
 			}
 
+			using (JourneyLog log = new JourneyLog(iRoot, true))
+			{
+				// Past 100 files the 20 oldest ghost tariffs go, but not the one kept, even when all
+				// the files are of one age.
+				for (long id = 1; id <= 101; id++)
+				{
+					log.SaveGhostTariff(id, first);
+				}
+				foreach (string file in Directory.GetFiles(Path.Combine(iRoot, "Meter"), "Data*"))
+				{
+					File.SetCreationTimeUtc(file, new DateTime(2024, 6, 1));
+					File.SetLastWriteTimeUtc(file, new DateTime(2024, 6, 1));
+				}
+				log.TidyGhostTariffs(new long[] { 1 });
+				Assert.Equal(81, Directory.GetFiles(Path.Combine(iRoot, "Meter"), "Data*.dat").Length);
+				Assert.Equal(first, log.LoadGhostTariff(1));
+			}
+
 			using (JourneyLog disabled = new JourneyLog(iRoot, false))
 			{
 				Assert.False(disabled.Open(true));
