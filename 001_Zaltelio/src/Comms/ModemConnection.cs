@@ -94,7 +94,7 @@ namespace Comms
         protected virtual bool WaitForGoodModem()
         {
             iLogger.Log( "Waiting for modem to respond ( SIM {0} )", iSimIndex );
-            int attempts = iGprsSimIndex;
+            int firstSimIndex = iGprsSimIndex;
 
         	while ( true )
             {
@@ -110,7 +110,7 @@ namespace Comms
                 
                 int newSim = GetNextGprsSim();
                 
-                if ( newSim == attempts )
+                if ( newSim == firstSimIndex )
                 {
                     iLogger.Log( "Cannot get IMSI from any SIM; giving up at SIM {0}", iGprsSimIndex );
                     return false;
@@ -316,14 +316,14 @@ namespace Comms
                     iGprsSimIndex = GetNextGprsSim();
 
                     // Force a reboot if there is no other SIM, we have had a few failures, or fast switch is disabled.
-                    bool fastSwitch = iSimIndex == iGprsSimIndex || iOverallConnectionFails > 4 || !Configuration.Current.Comm.EnableFastSimSwitch;
+                    bool forceReboot = iSimIndex == iGprsSimIndex || iOverallConnectionFails > 4 || !Configuration.Current.Comm.EnableFastSimSwitch;
 
-                    if ( fastSwitch )
+                    if ( forceReboot )
                     {
                         iOverallConnectionFails = 0;
                     }
 
-                    ChangeSimCard( iGprsSimIndex, fastSwitch );
+                    ChangeSimCard( iGprsSimIndex, forceReboot );
                     iResetModem = false;
                     gprsEstablished = false;
                 }

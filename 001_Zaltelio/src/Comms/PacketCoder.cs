@@ -56,9 +56,9 @@ namespace Comms
 
 	                if ( receivedByte == ETX )
 	                {
-	                    byte lo = aPacket[++i];
 	                    byte hi = aPacket[++i];
-						rxReceivedCrc = BitConverter.ToUInt16( new byte[]{ hi, lo }, 0 );
+	                    byte lo = aPacket[++i];
+						rxReceivedCrc = BitConverter.ToUInt16( new byte[]{ lo, hi }, 0 );
 	                    break;
 	                }
 	                else if ( receivedByte == DLE )

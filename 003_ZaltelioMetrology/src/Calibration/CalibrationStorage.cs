@@ -167,15 +167,15 @@ namespace Zaltelio.Metrology.Calibration
 		{
 			if (aData != null && aData.Length >= CalibrationData.KDataSize)
 			{
-				int lZeroes = 0;
+				int lBlankBytes = 0;
 				for (int i = 0; i < CalibrationData.KDataSize; i++)
 				{
 					if (aData[i] == KEepromBlank)
 					{
-						lZeroes++;
+						lBlankBytes++;
 					}
 				}
-				if (lZeroes < 21)
+				if (lBlankBytes < 21)
 				{
 					return false;
 				}

@@ -425,13 +425,13 @@ namespace Zaltelio.Metrology.Logic
 			}
 		}
 
-		private void GetPriceForDistance(uint iIgnoreDistance)
+		private void GetPriceForDistance(uint aIgnoreDistance)
 		{
-			if(iUnitDistance > 0 && iDistance > iIgnoreDistance)
+			if(iUnitDistance > 0 && iDistance > aIgnoreDistance)
 			{
 				if(iDistanceUnitPrice > 0)
 				{
-					ulong fareStageDist = iFareStageDistance + iDistance - iIgnoreDistance;
+					ulong fareStageDist = iFareStageDistance + iDistance - aIgnoreDistance;
 					// The price for the whole stage is worked out again from the stage start, then
 					// rounded down. Only the rise is added to the fare, so rounding losses don't
 					// add up.
@@ -442,8 +442,8 @@ namespace Zaltelio.Metrology.Logic
 						iFare += farePrice - iFareStagePrice;					
 						iChangeFlags |= MeterChangeFlags.Fare;
 						iFareStagePrice = farePrice;
-						iFareStageDistance += iDistance - iIgnoreDistance;
-						iDistance = iIgnoreDistance;
+						iFareStageDistance += iDistance - aIgnoreDistance;
+						iDistance = aIgnoreDistance;
 
 						// In DistanceOrTime, each charged distance unit clears the time built up,
 						// so time and distance are not both charged.
@@ -453,18 +453,18 @@ namespace Zaltelio.Metrology.Logic
 				}
 				else
 				{
-					iDistance = iIgnoreDistance;
+					iDistance = aIgnoreDistance;
 				}
 			}
 		}
 
-		private void GetPriceForTime(int iIgnoreTime)
+		private void GetPriceForTime(int aIgnoreTime)
 		{
-			if(iTariff.WaitingInterval > 0 && iWaitingTime > iIgnoreTime)
+			if(iTariff.WaitingInterval > 0 && iWaitingTime > aIgnoreTime)
 			{
 				if(iWaitingUnitPrice > 0)
 				{
-					long waitingStageTime = iWaitingStageTime + iWaitingTime - iIgnoreTime;
+					long waitingStageTime = iWaitingStageTime + iWaitingTime - aIgnoreTime;
 					uint waitingPrice = iTariff.RoundFareDown((uint)((waitingStageTime * iWaitingUnitPrice) / iTariff.WaitingInterval));
 
 					if(waitingPrice > iWaitingStagePrice)
@@ -472,8 +472,8 @@ namespace Zaltelio.Metrology.Logic
 						iWaitingCost += waitingPrice - iWaitingStagePrice;						
 						iChangeFlags |= MeterChangeFlags.Fare;
 						iWaitingStagePrice = waitingPrice;
-						iWaitingStageTime += iWaitingTime - iIgnoreTime;
-						iWaitingTime = iIgnoreTime;
+						iWaitingStageTime += iWaitingTime - aIgnoreTime;
+						iWaitingTime = aIgnoreTime;
 
 						// The same rule in the other direction: charged time clears the distance
 						// built up.
@@ -483,7 +483,7 @@ namespace Zaltelio.Metrology.Logic
 				}
 				else
 				{
-					iWaitingTime = iIgnoreTime;
+					iWaitingTime = aIgnoreTime;
 				}				
 			}
 		}

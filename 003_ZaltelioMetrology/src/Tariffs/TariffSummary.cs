@@ -31,14 +31,14 @@ namespace Zaltelio.Metrology.Tariffs
         public TariffSummary(BinaryReader aReader, Encoding aEncoding)
         {
             this.iId = aReader.ReadByte();
-            byte[] aNameData = aReader.ReadBytes(3);
-            byte aManualData = aReader.ReadByte();
+            byte[] nameData = aReader.ReadBytes(3);
+            byte manualData = aReader.ReadByte();
 
-            string tariffName = aEncoding.GetString(aNameData, 0, aNameData.Length);
+            string tariffName = aEncoding.GetString(nameData, 0, nameData.Length);
 
             //Remove empty characters
             this.iName = tariffName.Replace("\0", "");
-            this.iIsManual = (aManualData == 1);
+            this.iIsManual = (manualData == 1);
         }
     }
 }

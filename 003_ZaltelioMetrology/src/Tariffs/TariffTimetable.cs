@@ -227,9 +227,9 @@ namespace Zaltelio.Metrology.Tariffs
             iTariffTimes = new List<TariffTime>(iTimetableEntries);
             for (int i = 0; i < iTimetableEntries; i++)
             {
-                TariffTime summary = new TariffTime(aReader);
-                iTariffTimes.Add(summary);
-                AddUsedTariff(summary.TariffId);
+                TariffTime tariffTime = new TariffTime(aReader);
+                iTariffTimes.Add(tariffTime);
+                AddUsedTariff(tariffTime.TariffId);
             }
 
             // Jump past manual summaries, these aren't used in the Meter.

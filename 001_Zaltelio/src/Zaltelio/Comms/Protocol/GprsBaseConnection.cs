@@ -163,15 +163,15 @@ namespace Zaltelio.Comms.Protocol
             {
                 // True after a lost connection or before the first ping, which forces an immediate
                 // ping once the modem is up.
-                bool lConfirmedTimeExpired = iPingState.WaitingForConnection;
+                bool lWaitingForConnection = iPingState.WaitingForConnection;
 
                 int lTimeSinceLastPing = (aTickCount - iPingState.LastPingSendTime);
                 // Pings when any of three conditions holds: the endpoint has changed, the listener
                 // interval has elapsed, or the configured success interval has elapsed.
                 // SuccessPingInterval is in seconds, hence the ×1000.
-                if (lConfirmedTimeExpired || iUdpTransceiver.LocalEndPointChanged || lTimeSinceLastPing >= _iUdpListener.GetPingInterval() || lTimeSinceLastPing >= Configuration.Current.Ping.SuccessPingInterval*1000)
+                if (lWaitingForConnection || iUdpTransceiver.LocalEndPointChanged || lTimeSinceLastPing >= _iUdpListener.GetPingInterval() || lTimeSinceLastPing >= Configuration.Current.Ping.SuccessPingInterval*1000)
                 {
-                    if (lConfirmedTimeExpired)
+                    if (lWaitingForConnection)
                         iUdpTransceiver.OnModemConnected();
 
                     _iUdpListener.Log("sending ping packet");

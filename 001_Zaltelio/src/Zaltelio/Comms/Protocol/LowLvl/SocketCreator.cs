@@ -237,16 +237,16 @@ namespace Zaltelio.Comms.Protocol.LowLvl
         /// UDP needs no connect. The endpoint is only used to choose the address family, and each
         /// send names its destination.
         /// </summary>
-        public override bool CreateSocket(IPEndPoint iRemoteIpEndPoint)
+        public override bool CreateSocket(IPEndPoint aRemoteIpEndPoint)
         {
             lock (iSocketLock)
             {
                 CloseSocket();
-                if (iRemoteIpEndPoint != null)
+                if (aRemoteIpEndPoint != null)
                 {
                     try
                     {
-                        iSocket = new Socket(iRemoteIpEndPoint.Address.AddressFamily, SocketType.Dgram, ProtocolType.Udp);
+                        iSocket = new Socket(aRemoteIpEndPoint.Address.AddressFamily, SocketType.Dgram, ProtocolType.Udp);
                         return true;
                     }
                     catch (Exception lException)
