@@ -66,7 +66,7 @@ namespace Com.Zaltelio.Driverservice {
             // the set holds.
             get => Java.Lang.Object.GetObject<Java.Util.EnumSet>(_members.InstanceFields.GetObjectValue("BluetoothTypes.Ljava/util/EnumSet;", this).Handle, JniHandleOwnership.TransferLocalRef);
             set {
-                var native_value = JNIEnv.ToLocalJniHandle((IJavaObject?) value);
+                var native_value = JNIEnv.ToLocalJniHandle(value);
                 try {
                     _members.InstanceFields.SetValue("BluetoothTypes.Ljava/util/EnumSet;", this, new JniObjectReference(native_value, JniObjectReferenceType.Invalid));
                 } finally {
@@ -80,7 +80,7 @@ namespace Com.Zaltelio.Driverservice {
             // The getter wraps the Java Date object held in the field.
             get => Java.Lang.Object.GetObject<Java.Util.Date>(_members.InstanceFields.GetObjectValue("ChargingAreasLastModified.Ljava/util/Date;", this).Handle, JniHandleOwnership.TransferLocalRef);
             set {
-                var native_value = JNIEnv.ToLocalJniHandle((IJavaObject?) value);
+                var native_value = JNIEnv.ToLocalJniHandle(value);
                 try {
                     _members.InstanceFields.SetValue("ChargingAreasLastModified.Ljava/util/Date;", this, new JniObjectReference(native_value, JniObjectReferenceType.Invalid));
                 } finally {
@@ -144,7 +144,7 @@ namespace Com.Zaltelio.Driverservice {
             // and ends with ";".
             get => Java.Lang.Object.GetObject<global::Com.Zaltelio.Driverservice.ZaltelioLocale>(_members.InstanceFields.GetObjectValue("Locale.Lcom/zaltelio/driverservice/ZaltelioLocale;", this).Handle, JniHandleOwnership.TransferLocalRef);
             set {
-                var native_value = JNIEnv.ToLocalJniHandle((IJavaObject?) value);
+                var native_value = JNIEnv.ToLocalJniHandle(value);
                 try {
                     _members.InstanceFields.SetValue("Locale.Lcom/zaltelio/driverservice/ZaltelioLocale;", this, new JniObjectReference(native_value, JniObjectReferenceType.Invalid));
                 } finally {
@@ -174,7 +174,7 @@ namespace Com.Zaltelio.Driverservice {
             // MeterConnection binding below.
             get => Java.Lang.Object.GetObject<global::Com.Zaltelio.Driverservice.ZaltelioConfig.MeterConnection>(_members.InstanceFields.GetObjectValue("Meter.Lcom/zaltelio/driverservice/ZaltelioConfig$MeterConnection;", this).Handle, JniHandleOwnership.TransferLocalRef);
             set {
-                var native_value = JNIEnv.ToLocalJniHandle((IJavaObject?) value);
+                var native_value = JNIEnv.ToLocalJniHandle(value);
                 try {
                     _members.InstanceFields.SetValue("Meter.Lcom/zaltelio/driverservice/ZaltelioConfig$MeterConnection;", this, new JniObjectReference(native_value, JniObjectReferenceType.Invalid));
                 } finally {
@@ -207,7 +207,7 @@ namespace Com.Zaltelio.Driverservice {
             // A null field and CardReaderType.None are different values here.
             get => Java.Lang.Object.GetObject<global::Com.Zaltelio.Driverservice.ZaltelioConfig.CardReaderType>(_members.InstanceFields.GetObjectValue("PaymentCardReader.Lcom/zaltelio/driverservice/ZaltelioConfig$CardReaderType;", this).Handle, JniHandleOwnership.TransferLocalRef);
             set {
-                var native_value = JNIEnv.ToLocalJniHandle((IJavaObject?) value);
+                var native_value = JNIEnv.ToLocalJniHandle(value);
                 try {
                     _members.InstanceFields.SetValue("PaymentCardReader.Lcom/zaltelio/driverservice/ZaltelioConfig$CardReaderType;", this, new JniObjectReference(native_value, JniObjectReferenceType.Invalid));
                 } finally {
@@ -235,7 +235,7 @@ namespace Com.Zaltelio.Driverservice {
             // in the field.
             get => Java.Lang.Object.GetObject<global::Com.Zaltelio.Driverservice.ZaltelioSettings>(_members.InstanceFields.GetObjectValue("Settings.Lcom/zaltelio/driverservice/ZaltelioSettings;", this).Handle, JniHandleOwnership.TransferLocalRef);
             set {
-                var native_value = JNIEnv.ToLocalJniHandle((IJavaObject?) value);
+                var native_value = JNIEnv.ToLocalJniHandle(value);
                 try {
                     _members.InstanceFields.SetValue("Settings.Lcom/zaltelio/driverservice/ZaltelioSettings;", this, new JniObjectReference(native_value, JniObjectReferenceType.Invalid));
                 } finally {

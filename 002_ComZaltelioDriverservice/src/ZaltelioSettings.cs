@@ -18,10 +18,10 @@ public class ZaltelioSettings : Java.Lang.Object
         get {
             // The text after the dot is the JNI type signature: S is a 16-bit Java short. If it
             // doesn't match the Java field's declared type, the field lookup fails at runtime.
-            return _members.InstanceFields.GetInt16Value("AdvancedBookingTime1.S", (IJavaPeerable)this);
+            return _members.InstanceFields.GetInt16Value("AdvancedBookingTime1.S", this);
         }
         set {
-            _members.InstanceFields.SetValue("AdvancedBookingTime1.S", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("AdvancedBookingTime1.S", this, value);
         }
     }
     
@@ -29,10 +29,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("AdvancedBookingTime2")]
     public short AdvancedBookingTime2 {
         get {
-            return _members.InstanceFields.GetInt16Value("AdvancedBookingTime2.S", (IJavaPeerable)this);
+            return _members.InstanceFields.GetInt16Value("AdvancedBookingTime2.S", this);
         }
         set {
-            _members.InstanceFields.SetValue("AdvancedBookingTime2.S", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("AdvancedBookingTime2.S", this, value);
         }
     }
     
@@ -41,10 +41,10 @@ public class ZaltelioSettings : Java.Lang.Object
     public bool AllowPickUpIfMeterDisconnected {
         get {
             // Z is a Java boolean. The same suffix is used for every bool field below.
-            return _members.InstanceFields.GetBooleanValue("AllowPickUpIfMeterDisconnected.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("AllowPickUpIfMeterDisconnected.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("AllowPickUpIfMeterDisconnected.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("AllowPickUpIfMeterDisconnected.Z", this, value);
         }
     }
     
@@ -52,10 +52,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("AutomaticWaitingTime")]
     public bool AutomaticWaitingTime {
         get {
-            return _members.InstanceFields.GetBooleanValue("AutomaticWaitingTime.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("AutomaticWaitingTime.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("AutomaticWaitingTime.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("AutomaticWaitingTime.Z", this, value);
         }
     }
     
@@ -63,10 +63,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("CardReaderSupportsGratuity")]
     public bool CardReaderSupportsGratuity {
         get {
-            return _members.InstanceFields.GetBooleanValue("CardReaderSupportsGratuity.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("CardReaderSupportsGratuity.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("CardReaderSupportsGratuity.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("CardReaderSupportsGratuity.Z", this, value);
         }
     }
     
@@ -76,10 +76,10 @@ public class ZaltelioSettings : Java.Lang.Object
         get {
             // B is a Java byte, which is signed, so the range is -128 to 127. A Java value such as
             // 0xFF reads back here as -1.
-            return _members.InstanceFields.GetSByteValue("LocationMode.B", (IJavaPeerable)this);
+            return _members.InstanceFields.GetSByteValue("LocationMode.B", this);
         }
         set {
-            _members.InstanceFields.SetValue("LocationMode.B", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("LocationMode.B", this, value);
         }
     }
     
@@ -87,10 +87,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("MessageDisplayTime")]
     public int MessageDisplayTime {
         get {
-            return _members.InstanceFields.GetInt32Value("MessageDisplayTime.I", (IJavaPeerable)this);
+            return _members.InstanceFields.GetInt32Value("MessageDisplayTime.I", this);
         }
         set {
-            _members.InstanceFields.SetValue("MessageDisplayTime.I", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("MessageDisplayTime.I", this, value);
         }
     }
     
@@ -98,10 +98,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("MeterOnImpliesPob")]
     public bool MeterOnImpliesPob {
         get {
-            return _members.InstanceFields.GetBooleanValue("MeterOnImpliesPob.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("MeterOnImpliesPob.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("MeterOnImpliesPob.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("MeterOnImpliesPob.Z", this, value);
         }
     }
     
@@ -109,10 +109,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("PhoneCustomerDirect")]
     public bool PhoneCustomerDirect {
         get {
-            return _members.InstanceFields.GetBooleanValue("PhoneCustomerDirect.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("PhoneCustomerDirect.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("PhoneCustomerDirect.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("PhoneCustomerDirect.Z", this, value);
         }
     }
     
@@ -120,10 +120,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("PrinterSupportsSwipe")]
     public bool PrinterSupportsSwipe {
         get {
-            return _members.InstanceFields.GetBooleanValue("PrinterSupportsSwipe.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("PrinterSupportsSwipe.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("PrinterSupportsSwipe.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("PrinterSupportsSwipe.Z", this, value);
         }
     }
     
@@ -131,10 +131,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("RecalculateFareDisplayOnlyInApp")]
     public bool RecalculateFareDisplayOnlyInApp {
         get {
-            return _members.InstanceFields.GetBooleanValue("RecalculateFareDisplayOnlyInApp.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("RecalculateFareDisplayOnlyInApp.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("RecalculateFareDisplayOnlyInApp.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("RecalculateFareDisplayOnlyInApp.Z", this, value);
         }
     }
     
@@ -142,10 +142,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("RecalculateFareRankJobs")]
     public bool RecalculateFareRankJobs {
         get {
-            return _members.InstanceFields.GetBooleanValue("RecalculateFareRankJobs.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("RecalculateFareRankJobs.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("RecalculateFareRankJobs.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("RecalculateFareRankJobs.Z", this, value);
         }
     }
     
@@ -153,10 +153,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("RejectJobIfNoCardReader")]
     public bool RejectJobIfNoCardReader {
         get {
-            return _members.InstanceFields.GetBooleanValue("RejectJobIfNoCardReader.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("RejectJobIfNoCardReader.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("RejectJobIfNoCardReader.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("RejectJobIfNoCardReader.Z", this, value);
         }
     }
     
@@ -164,10 +164,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("RequireLoyaltyPassword")]
     public bool RequireLoyaltyPassword {
         get {
-            return _members.InstanceFields.GetBooleanValue("RequireLoyaltyPassword.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("RequireLoyaltyPassword.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("RequireLoyaltyPassword.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("RequireLoyaltyPassword.Z", this, value);
         }
     }
     
@@ -175,10 +175,10 @@ public class ZaltelioSettings : Java.Lang.Object
     [Register("UsingLoyaltyCards")]
     public bool UsingLoyaltyCards {
         get {
-            return _members.InstanceFields.GetBooleanValue("UsingLoyaltyCards.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("UsingLoyaltyCards.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("UsingLoyaltyCards.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("UsingLoyaltyCards.Z", this, value);
         }
     }
     

@@ -12,10 +12,10 @@ public class ZaltelioSignatureVertex : Java.Lang.Object
     public bool Draw {
         get {
             // Z is a Java boolean. Each read or write crosses into the Java object.
-            return _members.InstanceFields.GetBooleanValue("Draw.Z", (IJavaPeerable)this);
+            return _members.InstanceFields.GetBooleanValue("Draw.Z", this);
         }
         set {
-            _members.InstanceFields.SetValue("Draw.Z", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("Draw.Z", this, value);
         }
     }
     
@@ -23,10 +23,10 @@ public class ZaltelioSignatureVertex : Java.Lang.Object
     [Register("X")]
     public int X {
         get {
-            return _members.InstanceFields.GetInt32Value("X.I", (IJavaPeerable)this);
+            return _members.InstanceFields.GetInt32Value("X.I", this);
         }
         set {
-            _members.InstanceFields.SetValue("X.I", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("X.I", this, value);
         }
     }
     
@@ -34,10 +34,10 @@ public class ZaltelioSignatureVertex : Java.Lang.Object
     [Register("Y")]
     public int Y {
         get {
-            return _members.InstanceFields.GetInt32Value("Y.I", (IJavaPeerable)this);
+            return _members.InstanceFields.GetInt32Value("Y.I", this);
         }
         set {
-            _members.InstanceFields.SetValue("Y.I", (IJavaPeerable)this, value);
+            _members.InstanceFields.SetValue("Y.I", this, value);
         }
     }
     

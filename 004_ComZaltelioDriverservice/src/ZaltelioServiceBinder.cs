@@ -2254,8 +2254,8 @@ namespace Com.Zaltelio.Driverservice
 
                 config.ServiceVersion = VersionUtility.GetVersionString();
 
-                config.MdtId = (int) Configuration.Current.Identity.MdtId;
-                config.SystemId = (int) Configuration.Current.Identity.SystemId;
+                config.MdtId = Configuration.Current.Identity.MdtId;
+                config.SystemId = Configuration.Current.Identity.SystemId;
                 config.Meter = GetMeterConnection();
                 config.DoNotHideMeter = Configuration.Current.Meter.DoNotHideWhenHired;
                 config.MeterMdtExtras = Configuration.Current.Meter.MeterMdtExtras;
@@ -2585,7 +2585,7 @@ namespace Com.Zaltelio.Driverservice
             int distanceTenths = global::Zaltelio.Locales.Locale.Current.DistanceToTenths(distance);
 
             // The waiting time is in whole minutes. For example, 119 seconds is reported as 1.
-            ZaltelioOdometerState jDistance = new ZaltelioOdometerState((int) state, (long) distance, seconds / 60); 
+            ZaltelioOdometerState jDistance = new ZaltelioOdometerState((int) state, distance, seconds / 60); 
 
             if (aAlways || iJourneyDistance == null || distanceTenths != iJourneyDistanceTenths || 
                 jDistance.WaitingTimeMinutes != iJourneyDistance.WaitingTimeMinutes ||

@@ -26,7 +26,7 @@ namespace Zaltelio.Tests.Metrology
 			using (JourneyLog log = new JourneyLog(iRoot, true))
 			{
 				Assert.True(log.Open(true));
-				log.WriteEntry(new JourneyLogEntry(JourneyLogEntry.Tag.Tariff, 5, (byte)3));
+				log.WriteEntry(new JourneyLogEntry(JourneyLogEntry.Tag.Tariff, 5, 3));
 				log.WriteEntry(new JourneyLogEntry(JourneyLogEntry.Tag.Distance, 6, 0x100000005UL));
 				log.WriteEntry(new JourneyLogEntry(7, TariffTimetable.KFixedPriceTariffId, 66036U));
 				log.WriteEntry(new JourneyLogEntry(8, now));

@@ -176,7 +176,7 @@ namespace Zaltelio.Tests.Metrology
 		public void NonProgressiveMeterChangesOnlyToAFixedPrice()
 		{
 			Tariff day = MeterData.Day();
-			MeterLogic logic = Start((ushort)(MeterData.KDistanceAndTime | MeterData.KNonProgressive), day);
+			MeterLogic logic = Start(MeterData.KDistanceAndTime | MeterData.KNonProgressive, day);
 			Drive(1150);
 			Assert.False(logic.ChangeTariffWhileHired(MeterData.One()));
 			Assert.Same(day, logic.Tariff);

@@ -112,7 +112,7 @@ namespace Zaltelio.Tests.Service
 				Assert.Equal(500, job.Incentive.Amount);
 				Assert.Equal(new short[] { 1, 2 }, job.ChallengeProgress.IconIds);
 
-				Assert.False(host.Binder.AcceptOrRejectJob((sbyte)8, ZaltelioServiceAcceptOrReject.Accept));
+				Assert.False(host.Binder.AcceptOrRejectJob(8, ZaltelioServiceAcceptOrReject.Accept));
 				Assert.True(host.Binder.AcceptOrRejectJob(job.SequenceNumber, ZaltelioServiceAcceptOrReject.Accept));
 				Assert.Equal(Response(KSequence, KBooking, 0), Answer(host, MobileToBaseMessage.JOB_RESPONSE, 0));
 				Assert.Single(host.Sent(MobileToBaseMessage.JOB_RESPONSE));
@@ -198,7 +198,7 @@ namespace Zaltelio.Tests.Service
 				var change = new MessageWriter().Write((ushort)(KSequence + 5)).Write(KBooking).Write(false).Write((byte)0)
 					.Write((byte)1).Write(KCallOnArrival).Write(true).Write("Ring twice");
 				host.Feed(BaseToMobileMessage.JOB_CHANGE, change.ToArray(), true);
-				Assert.Equal((uint)KBooking, (uint)((ZaltelioJob)host.Observer.WaitFor("OnJobModified")[0]).BookingID);
+				Assert.Equal(KBooking, (uint)((ZaltelioJob)host.Observer.WaitFor("OnJobModified")[0]).BookingID);
 
 				Assert.True(host.Binder.AcceptOrRejectJob(offer.SequenceNumber, ZaltelioServiceAcceptOrReject.Accept));
 				Assert.Equal(Response(KSequence + 1, KBooking + 1, 0), Answer(host, MobileToBaseMessage.JOB_RESPONSE, 1));

@@ -149,7 +149,7 @@ namespace Comms
         {
             iRxBuffer.Clear();
             iRxState = State.ProcessingData;
-            iRxCalculatedCrc = CRC.CalculateCrc16( (ushort)0, STX );
+            iRxCalculatedCrc = CRC.CalculateCrc16( 0, STX );
             iSecurity.Reset();
         }
 

@@ -45,7 +45,7 @@ namespace Comms
 	        if ( aPacket[0] == STX )
 	        {
 	            List<byte> dataBytes = new List<byte>( aPacket.Length );
-	            UInt16 rxCalculatedCrc = CRC.CalculateCrc16( (ushort)0, STX );
+	            UInt16 rxCalculatedCrc = CRC.CalculateCrc16( 0, STX );
 	            UInt16 rxReceivedCrc = 0;
 	            aSecurity.Reset();
 	            

@@ -10,7 +10,7 @@ namespace Comms
 
         public static CommsSecurity Create( byte aSecurityLevel )
         {
-            return ( aSecurityLevel == 0 ) ? (CommsSecurity)new CommsSecurityNone() : new CommsSecuritySimple();
+            return ( aSecurityLevel == 0 ) ? new CommsSecurityNone() : new CommsSecuritySimple();
         }
 
         public CommsSecurity()

@@ -385,7 +385,7 @@ namespace Zaltelio.Metrology.Storage
                     writer.Write(iId);
                     break;
             }
-            writer.Write((byte)KCheckByte);
+            writer.Write(KCheckByte);
         }
 
         public bool Match(DownloadLogEntry aEntry)

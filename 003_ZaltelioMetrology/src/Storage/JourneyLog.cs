@@ -415,12 +415,12 @@ namespace Zaltelio.Metrology.Storage
 
                 case Tag.SystemExtras:
                 case Tag.FreeWaitingTime:
-                    iValue = (UInt64)ReadUInt32(aStream, ref checksum);
+                    iValue = ReadUInt32(aStream, ref checksum);
                     break;
 
                 case Tag.ForcedTariff:
                     iId = ReadByte(aStream, ref checksum);
-                    iValue = (UInt64)ReadUInt32(aStream, ref checksum);
+                    iValue = ReadUInt32(aStream, ref checksum);
                     break;
 
                 case Tag.GpsLost:
@@ -483,7 +483,7 @@ namespace Zaltelio.Metrology.Storage
         {
             Byte checksum = 0;
 
-            int dataLength = (int)ReadUInt16(aStream, ref checksum);
+            int dataLength = ReadUInt16(aStream, ref checksum);
             if (dataLength >= 0 && dataLength < 65536)
             {
                 Byte[] data = new Byte[dataLength];
@@ -534,8 +534,8 @@ namespace Zaltelio.Metrology.Storage
 
         private static UInt16 ReadUInt16(Stream aStream, ref Byte aChecksum)
         {
-            int value = (int)(ReadByte(aStream, ref aChecksum) << 8);
-            value += (int)ReadByte(aStream, ref aChecksum);
+            int value = ReadByte(aStream, ref aChecksum) << 8;
+            value += ReadByte(aStream, ref aChecksum);
             return (UInt16)value;
         }
 

@@ -81,7 +81,7 @@ namespace Zaltelio.Metrology.Tariffs
                 {
                     // In stage 0 the time word becomes the high 16 bits of the cost, for example
                     // time 1 and cost 500 give 65536 + 500 = 66036.
-                    iIncrementCost = (uint)(iIncrementCost + (iIncrementTime << 16));
+                    iIncrementCost = iIncrementCost + (iIncrementTime << 16);
                 }
                 else
                 {

@@ -109,7 +109,7 @@ namespace Zaltelio.Metrology.Tariffs
         {
             // The rounding step is returned only when the stored round value was positive, which
             // means round up.
-            get { return (UInt32)(iRoundUp ? iFareIncrement : 0); }
+            get { return iRoundUp ? iFareIncrement : 0; }
         }
 
         public UInt32 DistanceIncrement

@@ -214,11 +214,11 @@ namespace Zaltelio.Metrology.Tariffs
                         }
 
                         //Increment in the extras can be larger in 'tenths' than minor units in Pounds
-                        UInt32 increment = (UInt32)((extrasDef & ExtendedExtrasIncrementMask) >> 18) * incrementScaler;
+                        UInt32 increment = ((extrasDef & ExtendedExtrasIncrementMask) >> 18) * incrementScaler;
 
                         // The maximum count is in bits 8 to 15, for example a count of 5 with an
                         // increment of 40 gives 200.
-                        return ((UInt32)((extrasDef & ExtendedExtrasMaximumMask) >> 8) * increment);
+                        return ((extrasDef & ExtendedExtrasMaximumMask) >> 8) * increment;
                     }
                 }
             }
@@ -285,7 +285,7 @@ namespace Zaltelio.Metrology.Tariffs
         {
             FareStage stage = this.GetFareStage(this.iCurrentFareStage);
             if (stage != null && stage.IncrementDist > 0 && stage.IncrementTime > 0)
-                iChangeoverSpeed = (double)(10 * stage.IncrementDist) / (double)this.TariffTimeToTenths(stage.IncrementTime);
+                iChangeoverSpeed = (double)(10 * stage.IncrementDist) / this.TariffTimeToTenths(stage.IncrementTime);
             else
                 iChangeoverSpeed = Tariff.DefaultChangeoverSpeed;
         }

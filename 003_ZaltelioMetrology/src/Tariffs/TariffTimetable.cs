@@ -389,7 +389,7 @@ namespace Zaltelio.Metrology.Tariffs
         private void ParseMeterFlags()
         {
             iUseMiles = MeterFlagBits.UseMiles == (iMeterFlags & MeterFlagBits.UseMiles);
-            MeterFlagBits chargingMethodBits = (MeterFlagBits)(iMeterFlags & (MeterFlagBits.ChargingMethodLsb | MeterFlagBits.ChargingMethodMsb));
+            MeterFlagBits chargingMethodBits = iMeterFlags & (MeterFlagBits.ChargingMethodLsb | MeterFlagBits.ChargingMethodMsb);
             // The two charging-method bits encode 0 to 3, and all four values are handled, so the
             // default case cannot be reached.
             switch (chargingMethodBits)
@@ -397,7 +397,7 @@ namespace Zaltelio.Metrology.Tariffs
                 default:
                     break;
 
-                case (MeterFlagBits)0:
+                case 0:
                     iChargingMethod = ChargingMethods.DistanceOnly;
                     break;
 
@@ -484,7 +484,7 @@ namespace Zaltelio.Metrology.Tariffs
 
             minuteOfWeek += (ushort)((ushort)aDateTime.DayOfWeek * MinutesPerDay);
             minuteOfWeek += (ushort)((ushort)aDateTime.Hour * MinutesPerHour);
-            minuteOfWeek += (ushort)((ushort)aDateTime.Minute);
+            minuteOfWeek += (ushort)aDateTime.Minute;
 
             if (IsDaylightSavings(aDateTime))
             {

@@ -232,7 +232,7 @@ namespace Zaltelio.Taxi.Data
 					ushort length = (ushort)iPendingMessage.Packet.Length;
 
 					EventLogger.Instance.Log(aAck ? new SystemAckEvent((byte)iPendingAttempts, length, Environment.TickCount - iPendingSentTime) :
-						(Event)new SystemNakEvent((byte)iPendingAttempts, length));
+						new SystemNakEvent((byte)iPendingAttempts, length));
 
 					aSource = iPendingMessage.Source;
 					message = iPendingMessage.MessageId;

@@ -478,7 +478,7 @@ namespace Zaltelio.Taxi.Data.Meter
 
 		public uint SurgeAmount
 		{
-			get { return (uint)((ulong)AdjustedFare * (ulong)SurgePercentage / 100); }
+			get { return (uint)(AdjustedFare * (ulong)SurgePercentage / 100); }
 		}
 
 		/// <summary>
@@ -778,7 +778,7 @@ namespace Zaltelio.Taxi.Data.Meter
 				iMeterLogic.Extras = extras;
 			}
 
-			WriteJourney(new JourneyLogEntry(JourneyLogEntry.Tag.Extras, JourneyTime, (ulong)extras));
+			WriteJourney(new JourneyLogEntry(JourneyLogEntry.Tag.Extras, JourneyTime, extras));
 			RaiseDisplayChanged(MeterChangeFlags.Fare);
 		}
 
