@@ -118,8 +118,7 @@ namespace Com.Zaltelio.Driverservice
                 // Object fields return a fresh local reference on every read. TransferLocalRef
                 // hands that reference to GetObject, which releases it, so a getter read in a loop
                 // does not fill the local reference table. A null Java field reads as null.
-                JniObjectReference field = _members.InstanceFields.GetObjectValue("challengeProgress.Lcom/zaltelio/driverservice/ZaltelioJob$ChallengeProgressInfo;", this);
-                return Java.Lang.Object.GetObject<ChallengeProgressInfo>(field.Handle, JniHandleOwnership.TransferLocalRef);
+                return Java.Lang.Object.GetObject<ChallengeProgressInfo>(_members.InstanceFields.GetObjectValue("challengeProgress.Lcom/zaltelio/driverservice/ZaltelioJob$ChallengeProgressInfo;", this).Handle, JniHandleOwnership.TransferLocalRef);
             }
             set
             {
@@ -227,8 +226,7 @@ namespace Com.Zaltelio.Driverservice
             {
                 // The result wraps the Java java.util.List held in the field. Reading the property
                 // twice gives two wrappers over the same Java list.
-                JniObjectReference field = _members.InstanceFields.GetObjectValue("FavouriteDestinations.Ljava/util/List;", this);
-                return JavaList.FromJniHandle(field.Handle, JniHandleOwnership.TransferLocalRef);
+                return JavaList.FromJniHandle(_members.InstanceFields.GetObjectValue("FavouriteDestinations.Ljava/util/List;", this).Handle, JniHandleOwnership.TransferLocalRef);
             }
             set
             {
@@ -265,8 +263,7 @@ namespace Com.Zaltelio.Driverservice
         {
             get
             {
-                JniObjectReference field = _members.InstanceFields.GetObjectValue("incentive.Lcom/zaltelio/driverservice/ZaltelioJob$DriverIncentive;", this);
-                return Java.Lang.Object.GetObject<DriverIncentive>(field.Handle, JniHandleOwnership.TransferLocalRef);
+                return Java.Lang.Object.GetObject<DriverIncentive>(_members.InstanceFields.GetObjectValue("incentive.Lcom/zaltelio/driverservice/ZaltelioJob$DriverIncentive;", this).Handle, JniHandleOwnership.TransferLocalRef);
             }
             set
             {
@@ -294,8 +291,7 @@ namespace Com.Zaltelio.Driverservice
         {
             get
             {
-                JniObjectReference field = _members.InstanceFields.GetObjectValue("PickupDateTime.Ljava/util/Date;", this);
-                return Java.Lang.Object.GetObject<Java.Util.Date>(field.Handle, JniHandleOwnership.TransferLocalRef);
+                return Java.Lang.Object.GetObject<Java.Util.Date>(_members.InstanceFields.GetObjectValue("PickupDateTime.Ljava/util/Date;", this).Handle, JniHandleOwnership.TransferLocalRef);
             }
             set
             {
@@ -355,8 +351,7 @@ namespace Com.Zaltelio.Driverservice
         {
             get
             {
-                JniObjectReference field = _members.InstanceFields.GetObjectValue("Stages.Ljava/util/List;", this);
-                return JavaList.FromJniHandle(field.Handle, JniHandleOwnership.TransferLocalRef);
+                return JavaList.FromJniHandle(_members.InstanceFields.GetObjectValue("Stages.Ljava/util/List;", this).Handle, JniHandleOwnership.TransferLocalRef);
             }
             set
             {
@@ -443,10 +438,9 @@ namespace Com.Zaltelio.Driverservice
             {
                 get
                 {
-                    JniObjectReference field = _members.InstanceFields.GetObjectValue("challengeName.Ljava/lang/String;", this);
                     // The local reference is released by GetString. A null Java string reads as
                     // null.
-                    return JNIEnv.GetString(field.Handle, JniHandleOwnership.TransferLocalRef);
+                    return JNIEnv.GetString(_members.InstanceFields.GetObjectValue("challengeName.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
                 }
                 set
                 {
@@ -476,8 +470,7 @@ namespace Com.Zaltelio.Driverservice
                 {
                     // "[S" is a Java short[]. The length of a Java array is fixed when the array
                     // is created.
-                    JniObjectReference field = _members.InstanceFields.GetObjectValue("iconIds.[S", this);
-                    return JavaArray<short>.FromJniHandle(field.Handle, JniHandleOwnership.TransferLocalRef);
+                    return JavaArray<short>.FromJniHandle(_members.InstanceFields.GetObjectValue("iconIds.[S", this).Handle, JniHandleOwnership.TransferLocalRef);
                 }
                 set
                 {
@@ -639,8 +632,7 @@ namespace Com.Zaltelio.Driverservice
             {
                 get
                 {
-                    JniObjectReference field = _members.InstanceFields.GetObjectValue("Value.Ljava/lang/String;", this);
-                    return JNIEnv.GetString(field.Handle, JniHandleOwnership.TransferLocalRef);
+                    return JNIEnv.GetString(_members.InstanceFields.GetObjectValue("Value.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
                 }
                 set
                 {
@@ -714,8 +706,7 @@ namespace Com.Zaltelio.Driverservice
             {
                 get
                 {
-                    JniObjectReference field = _members.InstanceFields.GetObjectValue("Address.Ljava/lang/String;", this);
-                    return JNIEnv.GetString(field.Handle, JniHandleOwnership.TransferLocalRef);
+                    return JNIEnv.GetString(_members.InstanceFields.GetObjectValue("Address.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
                 }
                 set
                 {
@@ -736,8 +727,7 @@ namespace Com.Zaltelio.Driverservice
             {
                 get
                 {
-                    JniObjectReference field = _members.InstanceFields.GetObjectValue("Data.Ljava/util/List;", this);
-                    return JavaList.FromJniHandle(field.Handle, JniHandleOwnership.TransferLocalRef);
+                    return JavaList.FromJniHandle(_members.InstanceFields.GetObjectValue("Data.Ljava/util/List;", this).Handle, JniHandleOwnership.TransferLocalRef);
                 }
                 set
                 {
@@ -792,8 +782,7 @@ namespace Com.Zaltelio.Driverservice
                 {
                     // The value is one of the Java enum constants, or null if the Java field was
                     // never assigned.
-                    JniObjectReference field = _members.InstanceFields.GetObjectValue("Type.Lcom/zaltelio/driverservice/ZaltelioJob$StageType;", this);
-                    return Java.Lang.Object.GetObject<StageType>(field.Handle, JniHandleOwnership.TransferLocalRef);
+                    return Java.Lang.Object.GetObject<StageType>(_members.InstanceFields.GetObjectValue("Type.Lcom/zaltelio/driverservice/ZaltelioJob$StageType;", this).Handle, JniHandleOwnership.TransferLocalRef);
                 }
                 set
                 {
@@ -862,8 +851,7 @@ namespace Com.Zaltelio.Driverservice
             {
                 get
                 {
-                    JniObjectReference field = _members.StaticFields.GetObjectValue("DESTINATION.Lcom/zaltelio/driverservice/ZaltelioJob$StageType;");
-                    return Java.Lang.Object.GetObject<StageType>(field.Handle, JniHandleOwnership.TransferLocalRef);
+                    return Java.Lang.Object.GetObject<StageType>(_members.StaticFields.GetObjectValue("DESTINATION.Lcom/zaltelio/driverservice/ZaltelioJob$StageType;").Handle, JniHandleOwnership.TransferLocalRef);
                 }
             }
 
@@ -872,8 +860,7 @@ namespace Com.Zaltelio.Driverservice
             {
                 get
                 {
-                    JniObjectReference field = _members.StaticFields.GetObjectValue("PICKUP.Lcom/zaltelio/driverservice/ZaltelioJob$StageType;");
-                    return Java.Lang.Object.GetObject<StageType>(field.Handle, JniHandleOwnership.TransferLocalRef);
+                    return Java.Lang.Object.GetObject<StageType>(_members.StaticFields.GetObjectValue("PICKUP.Lcom/zaltelio/driverservice/ZaltelioJob$StageType;").Handle, JniHandleOwnership.TransferLocalRef);
                 }
             }
 
@@ -882,8 +869,7 @@ namespace Com.Zaltelio.Driverservice
             {
                 get
                 {
-                    JniObjectReference field = _members.StaticFields.GetObjectValue("VIA.Lcom/zaltelio/driverservice/ZaltelioJob$StageType;");
-                    return Java.Lang.Object.GetObject<StageType>(field.Handle, JniHandleOwnership.TransferLocalRef);
+                    return Java.Lang.Object.GetObject<StageType>(_members.StaticFields.GetObjectValue("VIA.Lcom/zaltelio/driverservice/ZaltelioJob$StageType;").Handle, JniHandleOwnership.TransferLocalRef);
                 }
             }
 

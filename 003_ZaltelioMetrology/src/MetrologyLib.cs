@@ -41,8 +41,7 @@ namespace Zaltelio.Metrology
                     byte[] fileData = new byte[fileLength];
                     fs.Read(fileData, 0, fileLength);
 
-                    UInt32 fileCrc = Storage.Checksum.Crc32(fileData, fileLength);
-                    return fileCrc;
+                    return Storage.Checksum.Crc32(fileData, fileLength);
                 }
             }
             return 0;

@@ -624,8 +624,7 @@ namespace Com.Zaltelio.Driverservice
                 return;
             }
 
-            var meterData = TaxiDataSource.Current.MeterData;
-            meterData.EnableWaitingTime();
+            TaxiDataSource.Current.MeterData.EnableWaitingTime();
         }
 
         void IZaltelioService.SetMeterExtras(int aExtras, int aTolls)
@@ -1310,16 +1309,14 @@ namespace Com.Zaltelio.Driverservice
         /// </summary>
         void IUserInterface.ShowAwaitResponse(MessageSource aSource)
         {
-            var iface = ((IUserInterface)this).GetKmpInterface();
-            iface.Log(String.Format("Showing await response {0}", aSource));
+            ((IUserInterface)this).GetKmpInterface().Log(String.Format("Showing await response {0}", aSource));
             iAwaitingAck = true; 
             iObserver.OnCommandSending((int)aSource);
         }
 
         void IUserInterface.HideAwaitResponse(MessageSource aSource)
         {
-            var iface = ((IUserInterface)this).GetKmpInterface();
-            iface.Log(String.Format("Hiding await response {0}", aSource));
+            ((IUserInterface)this).GetKmpInterface().Log(String.Format("Hiding await response {0}", aSource));
 
             // A cancel is only sent if an await is still open, so it never comes after an ACK or
             // NAK already closed it.
@@ -1340,8 +1337,7 @@ namespace Com.Zaltelio.Driverservice
 
         bool IUserInterface.OnSystemNak(ActivationState aActivationState, MessageSource aSource)
         {
-            var iface = ((IUserInterface)this).GetKmpInterface();
-            iface.Log("SystemNak");
+            ((IUserInterface)this).GetKmpInterface().Log("SystemNak");
             ZaltelioServiceObserverCommsResult reason = ZaltelioServiceObserverCommsResult.Nak;
 
             switch (aActivationState)
@@ -2577,10 +2573,8 @@ namespace Com.Zaltelio.Driverservice
             int seconds = 0;
             OdometerState state = default(OdometerState);
             
-            var odo = Odometer.Instance;
-
             // Distance is in cms
-            var distance = odo.GetJourneyDistance(ref seconds, ref state);
+            var distance = Odometer.Instance.GetJourneyDistance(ref seconds, ref state);
 
             int distanceTenths = global::Zaltelio.Locales.Locale.Current.DistanceToTenths(distance);
 

@@ -338,9 +338,7 @@ namespace Comms
         {
             var signalInfo = new Zaltelio.Devices.Modem.SignalInfo();
             
-            var success = Modem.CheckGsmSignalStrength( signalInfo );
-
-            if ( success )
+            if ( Modem.CheckGsmSignalStrength( signalInfo ) )
             {
                 if ( iLastSignalInfo == null  || 
                      signalInfo.SignalStrength != iLastSignalInfo.SignalStrength ||

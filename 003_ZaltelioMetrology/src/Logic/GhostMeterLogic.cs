@@ -211,8 +211,7 @@ namespace Zaltelio.Metrology.Logic
             // Sets the tick baseline for OnTick, so time before the hire is not charged.
             iLastTickCount = Environment.TickCount;
 
-			var totals = Totaliser.Instance;
-			totals.AddHiring();
+			Totaliser.Instance.AddHiring();
 			FireChangeEvents();
 		}
 

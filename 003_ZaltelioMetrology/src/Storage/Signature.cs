@@ -37,9 +37,7 @@ namespace Zaltelio.Metrology.Storage
             byte[] signature = new byte[aSignedData.Length - aSignatureOffset];
             Buffer.BlockCopy(aSignedData, aSignatureOffset, signature, 0, signature.Length);
 
-            bool verified = iRsa.VerifyHash(hash, null, signature);
-
-            return verified;
+            return iRsa.VerifyHash(hash, null, signature);
         }
 
         private static void Initialise()

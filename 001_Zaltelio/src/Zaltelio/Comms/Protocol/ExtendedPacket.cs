@@ -91,8 +91,7 @@ namespace Zaltelio.Comms.Protocol
 				// test it against the plain ack patterns instead.
 				if (lActualSystemId == aSystemID && lActualMdtId == aMdtID && lActualCrc == lComputedCrc)
 				{
-					ExtendedPacket lPacket = new ExtendedPacket(aData, lLength);
-					return lPacket;
+					return new ExtendedPacket(aData, lLength);
 				}
 			}
             return null;

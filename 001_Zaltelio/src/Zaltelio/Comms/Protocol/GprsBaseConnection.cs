@@ -64,8 +64,7 @@ namespace Zaltelio.Comms.Protocol
 				}
                 // Logging and observer notification happen outside the lock so callbacks cannot
                 // deadlock against state reads.
-                ModemStateChangeEvent lEvent = new ModemStateChangeEvent( (byte)value );
-                EventLogger.Instance.Log( lEvent );
+                EventLogger.Instance.Log( new ModemStateChangeEvent( (byte)value ) );
 
 				iContext.OnConnectionStateChanged( value );
                 iObserver.OnConnectionStateChanged(value);
