@@ -40,7 +40,7 @@ namespace Zaltelio.Tests.Metrology
 				Assert.Equal((JourneyLogEntry.Tag.Tariff, 5, (byte)3), (tariff.Type, tariff.Time, tariff.Id));
 				Assert.Equal(0x100000005UL, log.ReadEntry().Value);
 				JourneyLogEntry forced = log.ReadEntry();
-				Assert.Equal((JourneyLogEntry.Tag.ForcedTariff, (byte)254, 66036U), (forced.Type, forced.Id, forced.FixedPrice));
+				Assert.Equal((JourneyLogEntry.Tag.ForcedTariff, TariffTimetable.KFixedPriceTariffId, 66036U), (forced.Type, forced.Id, forced.FixedPrice));
 				Assert.Equal(now, log.ReadEntry().Timestamp);
 				GpsSample lost = new GpsSample(log.ReadEntry().Blob);
 				Assert.Equal((true, 51.5, -0.12), (lost.ValidFix, lost.Latitude, lost.Longitude));

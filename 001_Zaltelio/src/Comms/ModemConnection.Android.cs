@@ -27,7 +27,7 @@ namespace Comms
             iConnectivityManager = (ConnectivityManager)AndroidAppContext.GetSystemService("connectivity");
             // A default network callback can only be registered on API 24 and above. On older
             // versions the code falls back to polling ActiveNetworkInfo.
-            if ((Int32)Build.VERSION.SdkInt >= 24)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
             {
                 iNetworkObserver = new MyNetworkObserver(iConnectivityManager);
                 iConnectivityManager.RegisterDefaultNetworkCallback(iNetworkObserver);

@@ -368,7 +368,7 @@ namespace Comms
             }
             
             iLastSignalInfo = signalInfo;
-            return ( signalInfo.Registered || signalInfo.Registration == 255 );
+            return ( signalInfo.Registered || signalInfo.Registration == Zaltelio.Devices.Modem.SignalInfo.RegistrationNotReported );
         }
 
         private int GetNextGprsSim()

@@ -108,7 +108,7 @@ namespace Zaltelio.Metrology.Calibration
 			{
 				CspParameters lRsaParams = new CspParameters(1); //RSA
 				lRsaParams.KeyContainerName = "MeterCalibrator";
-				lRsaParams.KeyNumber = 2; //AT_SIGNATURE
+				lRsaParams.KeyNumber = (int)KeyNumber.Signature; //AT_SIGNATURE
 				
 				iRsa = new RSACryptoServiceProvider(KRsaKeyLength, lRsaParams);
 				iRsa.ImportCspBlob(KRsaPublicKey);

@@ -338,7 +338,7 @@ namespace Zaltelio.Metrology.Logic
 			if(iDistanceOrTime && iTariff.WaitingInterval > 0 && iDistanceUnitPrice > 0 && iWaitingUnitPrice > 0)
 				return (double)(iUnitDistance * iWaitingUnitPrice) / (iTariff.WaitingInterval * iDistanceUnitPrice);
 			else
-				return 139; // 139 miles per hour - very fast.
+				return Tariff.DefaultChangeoverSpeed; // 139 miles per hour - very fast.
 		}
 
 		private void SetFareStage(int aStage)

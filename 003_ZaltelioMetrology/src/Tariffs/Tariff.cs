@@ -107,7 +107,7 @@ namespace Zaltelio.Metrology.Tariffs
         public bool IsFixedPrice
         {
             // Id 254 marks a fixed price tariff, which changes how every fare stage is decoded.
-            get { return (this.iId == 254); }
+            get { return (this.iId == TariffTimetable.KFixedPriceTariffId); }
         }
 
         public Tariff()
@@ -298,7 +298,7 @@ namespace Zaltelio.Metrology.Tariffs
             byte[] copy = new byte[size];
             System.Buffer.BlockCopy(iRawData, 0, copy, 0, size);
 
-            byte numStages = 4;
+            byte numStages = MaxFareStageCount;
             byte flags = 0xF0;
             for (int i = 0; i < iFareStages.Count; ++i)
             {

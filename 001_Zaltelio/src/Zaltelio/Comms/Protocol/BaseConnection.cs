@@ -81,7 +81,7 @@ namespace Zaltelio.Comms.Protocol
 			lShortAckPacket.header.attempts = 0;
 			// Only bit 0 is cleared, so the other control bits, including the global and system
 			// bits, are echoed back unchanged. For example 0x47 becomes 0x46.
-			lShortAckPacket.header.control = (byte)(aControl & ~1); //0xFE;
+			lShortAckPacket.header.control = (byte)(aControl & ~(byte)Packet.HeaderControlBits.Ack); //0xFE;
 			// A zero length is what the receiver's packet handler treats as a short ack, so no
 			// body may follow.
 			lShortAckPacket.header.length = 0;

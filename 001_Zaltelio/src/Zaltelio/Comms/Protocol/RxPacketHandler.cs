@@ -79,14 +79,14 @@ namespace Zaltelio.Comms.Protocol
         private bool IsBroadcast(Packet aPacket)
         {
             // Control bit 0x02 marks the packet as broadcast to every MDT on the system.
-            if ((aPacket.header.control & 0x02) != 0)
+            if ((aPacket.header.control & (byte)Packet.HeaderControlBits.Broadcast) != 0)
             {
                 return true;
             }
 
             // With bit 0x40 set, the MDT id is read as a group address. The high byte is 0xFF or
             // 0xFE, and the low byte is compared with the stored group id.
-            if ((aPacket.header.control & 0x40) != 0)
+            if ((aPacket.header.control & (byte)Packet.HeaderControlBits.BroadcastToGroup) != 0)
             {
                 if (aPacket.header.mdtId == 0xFFFF)
                 {
@@ -113,7 +113,7 @@ namespace Zaltelio.Comms.Protocol
         private bool IsImpliedAck(Packet aPacket)
         {
             // Control bit 0x04 lets a data packet also serve as the ack for our last transmission.
-            return (aPacket.header.control & 0x04) != 0;
+            return (aPacket.header.control & (byte)Packet.HeaderControlBits.AckReceived) != 0;
         }
     }
 }
