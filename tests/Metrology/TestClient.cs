@@ -29,7 +29,7 @@ namespace Zaltelio.Tests.Metrology
 		public const UInt64 KCradleId = 0x1122334455667788;
 		public static readonly byte[] KHeadId = { 0x48, 0x45, 0x41, 0x44 };
 
-		// The first commit's key blobs are placeholders, so the tests give the library a key of
+		// The library's key blobs are placeholders, so the tests give the library a key of
 		// their own: Signature signs the totals with it and CalibrationVerifier checks with it.
 		private static readonly RSACryptoServiceProvider iKey = new RSACryptoServiceProvider(1024);
 		private static readonly Assembly iLibrary = typeof(MetrologyLib).Assembly;

@@ -64,7 +64,7 @@ namespace Zaltelio.Tests.Service
 			get { return Observer.Calls("OnInitProgress").Select(aArgs => (ZaltelioInitState)aArgs[0]).ToList(); }
 		}
 
-		// The base link, for every part's tests (these names stay):
+		// The base link, for every part's tests:
 		// - new ServiceHost(ServiceHost.WithProgrammerData("AckRetry.AckResponseTimeout=200")): the
 		//   shipped programmer data with those lines changed or added.
 		// - ConnectBase(): gives the link a base endpoint as the comms layer does and waits until it
