@@ -81,11 +81,11 @@ namespace Zaltelio.Locales
 		/// </summary>
 		public int DistanceToTenths(long aDistanceCm)
 		{
-			return (int)(iUseMiles ? aDistanceCm * 100 / CentimetresPerMile100th : aDistanceCm / CentimetresPerKm10th);
+			return (int)(iUseMiles ? aDistanceCm * 100 / HundredthCentimetresPerMile10th : aDistanceCm / CentimetresPerKm10th);
 		}
 
 		// a tenth of a mile is 16,093.44 cm, kept in hundredths of a centimetre
-		private const long CentimetresPerMile100th = 1609344;
+		private const long HundredthCentimetresPerMile10th = 1609344;
 		private const long CentimetresPerKm10th = 10000;
 
 		private static readonly Locale[] iLocales = new Locale[]
